@@ -9,7 +9,7 @@ namespace WindowsHotfixDownloader
     using System.ServiceProcess;
     using System.Windows.Forms;
 
-    public sealed partial class ActivatorInfo : Form
+    public sealed partial class ActivatorInfo : System.Windows.Forms.Form
     {
         /// <summary>
         /// Handles ds in two states. The first branch runs when ds matches string 0x87, the second
@@ -90,7 +90,7 @@ namespace WindowsHotfixDownloader
                 // ak is assigned before the launch. If anything below throws, ak keeps this value,
                 // because the later assignment is never reached.
                 ak = ServerLoader.ConnectPlugin(2484);
-                Process process = ControlSerializer.ConnectPlugin();
+                System.Diagnostics.Process process = ControlSerializer.ConnectPlugin();
                 OptionsInvoker.ConnectPlugin(VectorDesigner.ConnectPlugin(process), FileName);
                 // Arguments are applied only when this check fails. Otherwise the process keeps
                 // its default.

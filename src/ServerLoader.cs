@@ -36,6 +36,14 @@ namespace WindowsHotfixDownloader
         {
             return BitConverter.ToInt32(data, offset);
         }
+        internal static int ConnectPlugin(int offset)
+        {
+            return ReadInt32(offset);
+        }
+        internal static double vx(int offset)
+        {
+            return ReadDouble(offset);
+        }
         internal static long ReadInt64(int offset)
         {
             return BitConverter.ToInt64(data, offset);
@@ -100,6 +108,10 @@ namespace WindowsHotfixDownloader
         /// Uses the same 1-, 2- or 4-byte length prefix as ServerLoader.ReadArray, followed by that
         /// many UTF-8 bytes.
         /// </summary>
+        internal static string ConnectPlugin(int offset)
+        {
+            return GetString(offset);
+        }
         internal static string GetString(int offset)
         {
             int num = 0;
