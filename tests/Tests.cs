@@ -101,7 +101,7 @@ namespace WindowsHotfixDownloader.Tests
             }
         }
 
-        private static void Deployment_WritesAndReadsADirectoryRecord()
+        private static void SetRecordLookups()
         {
             // Field offsets of the record for this test: flags 1, both-endian extent 2 and size 10,
             // date 18, flag bytes 25-27, both-endian volume 28, name length 32, name 33.
@@ -111,6 +111,11 @@ namespace WindowsHotfixDownloader.Tests
             SetLookups(16368, 1, 2, 10, 18, 25, 26, 27, 28, 32, 33);
             SetLookups(16408, 1, 0, 1, 1, 33, 1, 0, 1, 1, 2, 10, 18, 25, 26, 27, 28, 1, 0, 1, 33, 0, 1, 33, 33, 0, 32);
             SetLookups(15636, 1, 0, 32);
+        }
+
+        private static void Deployment_WritesAndReadsADirectoryRecord()
+        {
+            SetRecordLookups();
             Deployment entry = new Deployment { keywordsPosition = 7, qd = 0x01020304, keywordsHandle = 4096, qe = new DateTime(2020, 5, 6, 7, 8, 9, DateTimeKind.Utc), qf = (Emulator)2, qg = 3, currentCancel = 4, qh = 1, qi = "FILE.TXT;1" };
             byte[] buffer = new byte[64];
             Check(entry.TestBitmap(buffer, 0, Encoding.ASCII) == 44 && buffer[0] == 44 && buffer[32] == 10, "the record and name lengths");
@@ -153,20 +158,22 @@ namespace WindowsHotfixDownloader.Tests
             Check(Throws(() => record.ConnectPlugin(data, 0)) != null, "a name outside the character set refused");
         }
 
-        private static void DirectoryLoader_FieldsAtTheirOffsets()
+        private static void DirectoryLoader_WritesWhatFileStackReads()
         {
-            SetLookups(15636, 1, 0, 32);
+            SetRecordLookups();
+            SetLookups(15596, 1, 1);
+            SetLookups(15652, ' ');
+            SetLookups(15664, 0, 'A', 'Z', 'A', 'Z', 'A', 'Z', 'A', 'Z', 'A', 'Z', '_', 0, 1, 1);
+            SetLookup(15736, 1);
+            SetLookups(16224, 48, 1, 16, 16, 0);
+            SetLookups(16060, 1, 0, 48, 0, 1, 16);
             byte[] data = new byte[0x4100];
-            Encoding.ASCII.GetBytes("SYSTEM".PadRight(20)).CopyTo(data, 0x2005);
-            BitConverter.GetBytes(1234u).CopyTo(data, 0x202d);
-            BitConverter.GetBytes((ushort)3).CopyTo(data, 0x2031);
-            BitConverter.GetBytes(0x01000000u).CopyTo(data, 0x2043);
-            data[0x204b] = 34;
-            data[0x211a] = 5;
+            DirectoryLoader written = new DirectoryLoader(1234, 5, 6, 7, 8, 9, DateTime.MinValue) { ky = "SYSTEM", ln = 3 };
+            written.le.qi = "ROOT";
+            written.ConnectPlugin(data, 0);
             DirectoryLoader entry = new DirectoryLoader(data, 0);
-            Check(entry.ky == "SYSTEM" && entry.kz == 1234 && entry.la == 3 && entry.ln == 5, "the fields read back");
-            Check(entry.node == 1 && entry.keywordsPosition == Encoding.ASCII, "the swapped field and the encoding");
-            Check(entry.le.keywordsPosition == 34 && entry.lj == DateTime.MinValue, "the directory record and a blank date");
+            Check(((XmlFileDictionary)entry).keywordsPosition == StreamSite.File && entry.ky == "SYSTEM" && entry.kz == 1234 && entry.lc == 5 && entry.ld == 6 && entry.node == 7 && entry.ln == 3, "the fields back");
+            Check(entry.le.qd == 8 && entry.le.keywordsHandle == 9 && entry.le.qi == "ROOT" && entry.lj == DateTime.MinValue && entry.lf == string.Empty, "the directory record, dates and texts back");
         }
 
         private static void IconDesigner_ChecksumAndFields()
