@@ -104,14 +104,14 @@ namespace WindowsHotfixDownloader
                 data = new BinaryReader(manifestResourceStream).ReadBytes(28114);
             }
         }
-        /// <summary>
-        /// Uses the same 1-, 2- or 4-byte length prefix as ServerLoader.ReadArray, followed by that
-        /// many UTF-8 bytes.
-        /// </summary>
         internal static string ConnectPlugin(int offset)
         {
             return GetString(offset);
         }
+        /// <summary>
+        /// Uses the same 1-, 2- or 4-byte length prefix as ServerLoader.ReadArray, followed by that
+        /// many UTF-8 bytes.
+        /// </summary>
         internal static string GetString(int offset)
         {
             int num = 0;
