@@ -59,8 +59,6 @@ namespace WindowsHotfixDownloader
         private bool j;
         private DateTime aa;
         internal UpdateCollection updates;
-        private ColumnHeader state;
-        private LineConverter buttonColumns;
         private UpdateSession session;
         private IUpdateSearcher searcher;
         private ISearchJob searchJob;
@@ -84,7 +82,6 @@ namespace WindowsHotfixDownloader
             this.eq = new ListView();
             this.cm = new ColumnHeader { Text = string.Empty, Width = 400 };
             this.di = new ColumnHeader { Text = string.Empty, Width = 400 };
-            this.state = new ColumnHeader { Text = string.Empty, Width = 100 };
             this.cy = new ImageList();
             this.ds = new ToolStripButton { Text = string.Empty, Image = IconResolver.ups };
             this.fu = new ToolStripButton { CheckOnClick = true };
@@ -114,11 +111,10 @@ namespace WindowsHotfixDownloader
             this.cy.Images.Add("upd", IconResolver.upd);
             this.cy.Images.Add("ups", IconResolver.ups);
             this.dh.SmallImageList = this.cy;
-            this.dh.Columns.AddRange(new ColumnHeader[] { this.di, this.state });
+            this.dh.Columns.AddRange(new ColumnHeader[] { this.di, new ColumnHeader { Text = string.Empty, Width = 100 } });
             this.ca.Columns.Add(this.cm);
             this.ca.ListViewItemSorter = new AspectToken();
-            this.buttonColumns = new LineConverter(this.ca);
-            this.buttonColumns.FreeStream(new DeviceLayout(6));
+            new LineConverter(this.ca).FreeStream(new DeviceLayout(6));
             TabControl lists = new TabControl { Dock = DockStyle.Fill };
             foreach (ListView list in new ListView[] { this.dh, this.ca, this.dc, this.ef, this.ek, this.eq })
             {

@@ -41,7 +41,6 @@ namespace WUApiLib
     {
         internal string Path;
         public string Title { get; internal set; }
-        public bool IsDownloaded { get; internal set; }
         public bool IsInstalled { get; internal set; }
     }
 
@@ -147,7 +146,6 @@ namespace WUApiLib
                             Job.Call(() => onProgressChanged.Invoke(job, job));
                         }
                     }
-                    Updates[i].IsDownloaded = true;
                 }
             }, job => onCompleted.Invoke(job, job));
         }
