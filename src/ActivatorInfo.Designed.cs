@@ -149,13 +149,14 @@ namespace WindowsHotfixDownloader
             }
             catch (Exception exception)
             {
-                DialogResult res = TextFileInvoker.ConnectPlugin(this, IconEventArgs.ConnectPlugin(exception), ActionCollection.ConnectPlugin(895));
+                DialogResult res = (DialogResult) this.Invoke((Func<DialogResult>) (() => TextFileInvoker.ConnectPlugin(this, IconEventArgs.ConnectPlugin(exception), ActionCollection.ConnectPlugin(895))));
             }
         }
 
         /// <summary>
         /// DoWork handler for a BackgroundWorker, so it runs on a thread-pool thread rather than
-        /// the UI thread. Items are processed strictly one at a time, in enumeration order.
+        /// the UI thread, and hands each change to the controls to the form's thread with Invoke.
+        /// Items are processed strictly one at a time, in enumeration order.
         /// </summary>
         private void FreeStream(object sender, DoWorkEventArgs e)
         {
@@ -164,14 +165,14 @@ namespace WindowsHotfixDownloader
             // pass is skipped only when neither check matches its constant.
             if (((StoreType.ConnectPlugin(this.dt) ? 1 : 0) == ServerLoader.ConnectPlugin(2520)) | ((DockingPaneManager.ConnectPlugin(this.dt) ? 1 : 0) == ServerLoader.ConnectPlugin(2524)))
             {
-                DeviceInfo.ConnectPlugin(this.hf, ServerLoader.ConnectPlugin(2528));
+                this.Invoke((MethodInvoker) delegate { DeviceInfo.ConnectPlugin(this.hf, ServerLoader.ConnectPlugin(2528)); });
                 // num sits before the separator string in the status text and num2 after it. num
                 // is also the suffix of each item's working folder under az, so the text and the
                 // folder name move together.
                 int num = ServerLoader.ConnectPlugin(2532);
                 // The progress bar's range and num2 come from the same collection count, read once
                 // before the loop. Nothing inside the loop recomputes them.
-                StreamAttribute.ConnectPlugin(this.hf, SymbolScope.ConnectPlugin(ConnectionHelper.ConnectPlugin(this.dh)));
+                this.Invoke((MethodInvoker) delegate { StreamAttribute.ConnectPlugin(this.hf, SymbolScope.ConnectPlugin(ConnectionHelper.ConnectPlugin(this.dh))); });
                 int num2 = SymbolScope.ConnectPlugin(ConnectionHelper.ConnectPlugin(this.dh));
                 IEnumerator enumerator = default(IEnumerator);
                 try
@@ -188,13 +189,13 @@ namespace WindowsHotfixDownloader
                         {
                             ToolStripLabel lbl = this.hg;
                             object[] expressions = new object[] { ActionCollection.ConnectPlugin(7017), num, ActionCollection.ConnectPlugin(0x6b1), num2, DeploymentAttribute.ConnectPlugin(ActionCollection.ConnectPlugin(0x2c), ResourceContext.ConnectPlugin(item)) };
-                            CommandHelper.ConnectPlugin(lbl, ConfigSite.ConnectPlugin(expressions));
+                            this.Invoke((MethodInvoker) delegate { CommandHelper.ConnectPlugin(lbl, ConfigSite.ConnectPlugin(expressions)); });
                             // The launch helper catches its own exceptions and shows them without
                             // rethrowing. This catch therefore only sees failures while building
                             // the arguments, and its continue then skips the counter block too.
                             try
                             {
-                                ProcessDesigner.ConnectPlugin(item, PluginEventArgs.ConnectPlugin());
+                                this.Invoke((MethodInvoker) delegate { ProcessDesigner.ConnectPlugin(item, PluginEventArgs.ConnectPlugin()); });
                                 // The same test on str2 comes back at the expansion step. The two
                                 // launch forms differ in the program taken from ay and in the
                                 // prefix put before str2.
@@ -250,7 +251,7 @@ namespace WindowsHotfixDownloader
                                     {
                                         ToolStripLabel lbl2 = this.hg;
                                         object[] values = new object[] { ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7236), PluginQueue.ConnectPlugin(str2), ActionCollection.ConnectPlugin(7275)) };
-                                        CommandHelper.ConnectPlugin(lbl2, ConfigSite.ConnectPlugin(values));
+                                        this.Invoke((MethodInvoker) delegate { CommandHelper.ConnectPlugin(lbl2, ConfigSite.ConnectPlugin(values)); });
                                         SaveOptions(str2, ActionCollection.ConnectPlugin(7300), DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7311)));
                                         this.ConnectPlugin(DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7320)));
                                         string[] ProductCabs = ConditionFactory.ConnectPlugin(DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7144)), ActionCollection.ConnectPlugin(7300));
@@ -261,7 +262,7 @@ namespace WindowsHotfixDownloader
                                             string ProductCab = ProductCabs[j];
                                             ToolStripLabel label3 = this.hg;
                                             object[] objArray3 = new object[] { ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7353), az, ActionCollection.ConnectPlugin(7144)) };
-                                            CommandHelper.ConnectPlugin(label3, ConfigSite.ConnectPlugin(objArray3));
+                                            this.Invoke((MethodInvoker) delegate { CommandHelper.ConnectPlugin(label3, ConfigSite.ConnectPlugin(objArray3)); });
                                             // The numbered folder gets the same exists-or-not
                                             // handling as above, and it gets it once per cabinet
                                             // rather than once per item.
@@ -290,7 +291,7 @@ namespace WindowsHotfixDownloader
                                     {
                                         ToolStripLabel label4 = this.hg;
                                         object[] objArray4 = new object[] { DeploymentAttribute.ConnectPlugin(ActionCollection.ConnectPlugin(7353), PluginQueue.ConnectPlugin(str2)) };
-                                        CommandHelper.ConnectPlugin(label4, ConfigSite.ConnectPlugin(objArray4));
+                                        this.Invoke((MethodInvoker) delegate { CommandHelper.ConnectPlugin(label4, ConfigSite.ConnectPlugin(objArray4)); });
                                         string expandTool = DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7223));
                                         object[] expandArgs = new object[] { ActionCollection.ConnectPlugin(4429), str2, ActionCollection.ConnectPlugin(4442), az, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
                                         this.ConnectPlugin(expandTool, ConfigSite.ConnectPlugin(expandArgs), ServerLoader.ConnectPlugin(2732) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2736));
@@ -303,7 +304,7 @@ namespace WindowsHotfixDownloader
                                     {
                                         ToolStripLabel label5 = this.hg;
                                         object[] objArray5 = new object[] { ActionCollection.ConnectPlugin(7017), num, ActionCollection.ConnectPlugin(0x6b1), num2, ActionCollection.ConnectPlugin(0x2c), ResourceContext.ConnectPlugin(item), ActionCollection.ConnectPlugin(7438) };
-                                        CommandHelper.ConnectPlugin(label5, ConfigSite.ConnectPlugin(objArray5));
+                                        this.Invoke((MethodInvoker) delegate { CommandHelper.ConnectPlugin(label5, ConfigSite.ConnectPlugin(objArray5)); });
                                         string installTool = ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(1035), ay, ActionCollection.ConnectPlugin(7459));
                                         object[] installArgs = new object[] { ActionCollection.ConnectPlugin(7127), az, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(7484) };
                                         this.ConnectPlugin(installTool, ConfigSite.ConnectPlugin(installArgs), ServerLoader.ConnectPlugin(2816) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2820));
@@ -314,7 +315,7 @@ namespace WindowsHotfixDownloader
                                 // folders are processed again before the next item.
                                 ToolStripLabel label6 = this.hg;
                                 object[] objArray7 = new object[] { ActionCollection.ConnectPlugin(7551) };
-                                CommandHelper.ConnectPlugin(label6, ConfigSite.ConnectPlugin(objArray7));
+                                this.Invoke((MethodInvoker) delegate { CommandHelper.ConnectPlugin(label6, ConfigSite.ConnectPlugin(objArray7)); });
                                 if (DirectorySite.ConnectPlugin(DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7144))))
                                 {
                                     string HotfixFolder = this.DisableSolution(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7151), az, ActionCollection.ConnectPlugin(7176)));
@@ -335,12 +336,12 @@ namespace WindowsHotfixDownloader
                         }
                         try
                         {
-                            ConnectionSet.ConnectPlugin(item);
+                            this.Invoke((MethodInvoker) delegate { ConnectionSet.ConnectPlugin(item); });
                             ColumnHeader header = this.di;
                             object[] objArray6 = new object[] { ActionCollection.ConnectPlugin(7594), EmulatorCollection.ConnectPlugin(NetworkHelper.ConnectPlugin(this.dh)), ActionCollection.ConnectPlugin(0x6b1), num2 };
-                            DriveConverter.ConnectPlugin(header, ConfigSite.ConnectPlugin(objArray6));
+                            this.Invoke((MethodInvoker) delegate { DriveConverter.ConnectPlugin(header, ConfigSite.ConnectPlugin(objArray6)); });
                             ToolStripProgressBar bar = this.hf;
-                            DeviceInfo.ConnectPlugin(bar, MethodDesigner.ConnectPlugin(bar) + ServerLoader.ConnectPlugin(2900));
+                            this.Invoke((MethodInvoker) delegate { DeviceInfo.ConnectPlugin(bar, MethodDesigner.ConnectPlugin(bar) + ServerLoader.ConnectPlugin(2900)); });
                             // The counter only advances here, after an item's work. A continue
                             // from either catch above skips this block, so for that item neither
                             // num nor the progress bar moves, and the next item gets the same

@@ -113,6 +113,7 @@ namespace WindowsHotfixDownloader
             this.dh.SmallImageList = this.cy;
             this.dh.Columns.AddRange(new ColumnHeader[] { this.di, new ColumnHeader { Text = string.Empty, Width = 100 } });
             this.ca.Columns.Add(this.cm);
+            this.ca.Groups.AddRange(new ListViewGroup[] { new ListViewGroup(string.Empty), new ListViewGroup(string.Empty) });
             this.ca.ListViewItemSorter = new AspectToken();
             new LineConverter(this.ca).FreeStream(new DeviceLayout(6));
             TabControl lists = new TabControl { Dock = DockStyle.Fill };

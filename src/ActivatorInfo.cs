@@ -10,7 +10,8 @@ namespace WindowsHotfixDownloader
         /// <summary>
         /// Walks one listing level for a and adds one row per entry; an entry that leads further
         /// recurses instead of making a row. An exception on any single line drops that line only,
-        /// because each line has its own try.
+        /// because each line has its own try. It runs on bw's thread, so its changes to the controls
+        /// go to the form's thread with Invoke.
         /// </summary>
         private void vm(string a)
         {
@@ -141,7 +142,7 @@ namespace WindowsHotfixDownloader
                                         // reads use StreamHelper with looked-up indexes, so
                                         // changing this order changes what those reads see.
                                         System.Windows.Forms.ListViewItem listViewItem = CommandProvider.ConnectPlugin();
-                                        SelectionInvoker.ConnectPlugin(ca, cy);
+                                        Invoke((System.Windows.Forms.MethodInvoker) delegate { SelectionInvoker.ConnectPlugin(ca, cy); });
                                         CommandList.ConnectPlugin(listViewItem, title);
                                         FileOptions.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), PcitureDictionary.ConnectPlugin(text2));
                                         FileOptions.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), text4);
@@ -160,9 +161,9 @@ namespace WindowsHotfixDownloader
                                             OutlineInfo.ConnectPlugin(listViewItem, PageStack.ConnectPlugin(GroupCollection.ConnectPlugin(ca), ServerLoader.ConnectPlugin(412)));
                                         }
                                         // The item and its group are already set, but nothing
-                                        // reaches the list unless this lookup with strA returns
-                                        // null. Otherwise the built item is dropped.
-                                        if (NodeQueue.ConnectPlugin(ca, strA) == null)
+                                        // reaches the list unless this lookup with the combined a
+                                        // and strA returns null. Otherwise the built item is dropped.
+                                        if (NodeQueue.ConnectPlugin(ca, DeploymentAttribute.ConnectPlugin(a, strA)) == null)
                                         {
                                             DateTime dateTime = default(DateTime);
                                             // If this conversion throws, the catch below drops the
@@ -306,7 +307,7 @@ namespace WindowsHotfixDownloader
                                             }
                                             // The row is added only after all subitems and the
                                             // image are set.
-                                            DomainEditor.ConnectPlugin(NetworkHelper.ConnectPlugin(ca), listViewItem);
+                                            Invoke((System.Windows.Forms.MethodInvoker) delegate { DomainEditor.ConnectPlugin(NetworkHelper.ConnectPlugin(ca), listViewItem); });
                                             // The array size and the four indexes all come from
                                             // lookups. They must stay consistent, or an index
                                             // throws and the catch drops this entry after it was
@@ -318,8 +319,8 @@ namespace WindowsHotfixDownloader
                                             statusParts[ServerLoader.ConnectPlugin(660)] = EmulatorCollection.ConnectPlugin(NetworkHelper.ConnectPlugin(ca));
                                             // The status is built after the add, so anything it
                                             // reads from ca already includes the new row.
-                                            CommandHelper.ConnectPlugin(hg, ConfigSite.ConnectPlugin(statusParts));
-                                            DriveConverter.ConnectPlugin(cm, ResourceLayout.ConnectPlugin(lastLock, ActionCollection.ConnectPlugin(1474), (object)EmulatorCollection.ConnectPlugin(NetworkHelper.ConnectPlugin(ca))));
+                                            Invoke((System.Windows.Forms.MethodInvoker) delegate { CommandHelper.ConnectPlugin(hg, ConfigSite.ConnectPlugin(statusParts)); });
+                                            Invoke((System.Windows.Forms.MethodInvoker) delegate { DriveConverter.ConnectPlugin(cm, ResourceLayout.ConnectPlugin(lastLock, ActionCollection.ConnectPlugin(1474), (object)EmulatorCollection.ConnectPlugin(NetworkHelper.ConnectPlugin(ca)))); });
                                             DiskScope.ConnectPlugin();
                                         }
                                     }

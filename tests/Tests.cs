@@ -1,6 +1,7 @@
 namespace WindowsHotfixDownloader.Tests
 {
     using System;
+    using System.ComponentModel;
     using System.IO;
     using System.Reflection;
     using System.Text;
@@ -64,6 +65,12 @@ namespace WindowsHotfixDownloader.Tests
         private static void SetLookup(int offset, int value)
         {
             BitConverter.GetBytes(value).CopyTo(ServerLoader.data, offset);
+        }
+
+        private static void SetText(int offset, string text)
+        {
+            ActionCollection.data[offset] = (byte)text.Length;
+            Encoding.UTF8.GetBytes(text).CopyTo(ActionCollection.data, offset + 1);
         }
 
         private static T Field<T>(object form, string name)
@@ -264,7 +271,14 @@ namespace WindowsHotfixDownloader.Tests
             {
                 ListView list = Field<ListView>(form, "dh");
                 list.Items.Add("no-such-package").Checked = true;
-                Call(form, "FreeStream", null, null);
+                // Off the form's thread, as the worker runs it, with cross-thread access refused.
+                Control.CheckForIllegalCrossThreadCalls = true;
+                Exception error = null;
+                System.Threading.Thread worker = new System.Threading.Thread(() => { try { Call(form, "FreeStream", null, null); } catch (Exception e) { error = e; } });
+                worker.Start();
+                Pump(() => !worker.IsAlive);
+                Control.CheckForIllegalCrossThreadCalls = false;
+                Check(error == null, "the controls changed on the form's thread");
                 Check(Field<string>(form, "az") == Path.GetTempPath() && Field<ToolStripProgressBar>(form, "hf").Maximum == 1, "the working folder and the bar's range");
                 Check(list.Items.Count == 0, "the handled item taken off the list");
             }
@@ -280,6 +294,38 @@ namespace WindowsHotfixDownloader.Tests
                 SetLookup(664, 1);
                 Call(form, "vm", listing);
                 Check(Field<ListView>(form, "ca").Items.Count == 0, "blank texts to add no row");
+                // Texts and steps that cut "KB1.msu" and the date "2020-01-01" out of the line.
+                File.WriteAllText(listing, "KB1.msu>2020-01-01>5M");
+                typeof(ActivatorInfo).GetField("valuesList", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, string.Empty);
+                foreach (int offset in new[] { 935, 958, 983, 1038, 1084, 1095, 1114, 1120 })
+                {
+                    SetText(offset, "#");
+                }
+                SetText(906, "\n");
+                SetText(1035, ">");
+                SetText(1043, ".");
+                SetText(1046, ">");
+                SetText(1051, ">");
+                SetLookups(336, 1, 0, 1, 0, 1, 1, 0, 1, 0, 1, 1);
+                SetLookups(392, 1, 1);
+                SetLookups(416, 4, 3);
+                // Walked twice on the listing's worker, as the form starts it, with cross-thread
+                // access refused.
+                typeof(ActivatorInfo).GetField("messageHandle", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, listing);
+                BackgroundWorker worker = Field<BackgroundWorker>(form, "bw");
+                ListView rows = Field<ListView>(form, "ca");
+                ((TabControl)rows.Parent.Parent).SelectedTab = (TabPage)rows.Parent;
+                // The status text has four parts.
+                SetLookups(644, 4, 0, 1, 2, 3);
+                Control.CheckForIllegalCrossThreadCalls = true;
+                for (int walk = 0; walk < 2; walk++)
+                {
+                    Pump(() => !worker.IsBusy);
+                    worker.RunWorkerAsync();
+                    Pump(() => !worker.IsBusy);
+                }
+                Control.CheckForIllegalCrossThreadCalls = false;
+                Check(rows.Items.Count == 1 && rows.Items[0].Name == listing + "KB1.msu", "one row for an entry walked twice");
             }
         }
 
