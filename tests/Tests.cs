@@ -73,9 +73,14 @@ namespace WindowsHotfixDownloader.Tests
             Encoding.UTF8.GetBytes(text).CopyTo(ActionCollection.data, offset + 1);
         }
 
+        private static FieldInfo FormField(string name)
+        {
+            return typeof(ActivatorInfo).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+        }
+
         private static T Field<T>(object form, string name)
         {
-            return (T)typeof(ActivatorInfo).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            return (T)FormField(name).GetValue(form);
         }
 
         private static object Call(object form, string name, params object[] args)
@@ -296,7 +301,7 @@ namespace WindowsHotfixDownloader.Tests
                 Check(Field<ListView>(form, "ca").Items.Count == 0, "blank texts to add no row");
                 // Texts and steps that cut "KB1.msu" and the date "2020-01-01" out of the line.
                 File.WriteAllText(listing, "KB1.msu>2020-01-01>5M");
-                typeof(ActivatorInfo).GetField("valuesList", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, string.Empty);
+                FormField("valuesList").SetValue(form, string.Empty);
                 foreach (int offset in new[] { 935, 958, 983, 1038, 1084, 1095, 1114, 1120 })
                 {
                     SetText(offset, "#");
@@ -311,7 +316,7 @@ namespace WindowsHotfixDownloader.Tests
                 SetLookups(416, 4, 3);
                 // Walked twice on the listing's worker, as the form starts it, with cross-thread
                 // access refused.
-                typeof(ActivatorInfo).GetField("messageHandle", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, listing);
+                FormField("messageHandle").SetValue(form, listing);
                 BackgroundWorker worker = Field<BackgroundWorker>(form, "bw");
                 ListView rows = Field<ListView>(form, "ca");
                 ((TabControl)rows.Parent.Parent).SelectedTab = (TabPage)rows.Parent;
@@ -345,9 +350,7 @@ namespace WindowsHotfixDownloader.Tests
             SetLookup(16, 1234);
             BitConverter.GetBytes(2.5).CopyTo(ServerLoader.data, 24);
             Check(ServerLoader.ConnectPlugin(16) == 1234 && ServerLoader.vx(24) == 2.5, "values read from the block");
-            ActionCollection.data[40] = 2;
-            ActionCollection.data[41] = (byte)'o';
-            ActionCollection.data[42] = (byte)'k';
+            SetText(40, "ok");
             Check(ActionCollection.ConnectPlugin(40) == "ok", "a string with a one-byte length");
             Check(Throws(() => ServerLoader.ConnectPlugin(20643)) == Throws(() => ServerLoader.ReadInt32(20643)) && Throws(() => ServerLoader.ReadInt32(20643)) != null, "the reader's failure near the end");
             Check(Throws(() => ServerLoader.vx(20645)) == Throws(() => ServerLoader.ReadDouble(20645)) && Throws(() => ServerLoader.ReadDouble(20645)) != null, "the reader's failure past the end");
