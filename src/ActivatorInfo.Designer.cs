@@ -13,43 +13,43 @@ namespace WindowsHotfixDownloader
 
     public sealed partial class ActivatorInfo
     {
-        private ListView ca;
+        private ListView hotfixList;
         private ListView dc;
-        private ListView dh;
+        private ListView updateList;
         private ListView ef;
         private ListView ek;
         private ListView eq;
-        private ColumnHeader cm;
-        private ColumnHeader di;
-        private ImageList cy;
+        private ColumnHeader hotfixHeader;
+        private ColumnHeader updateHeader;
+        private ImageList images;
         private ToolStrip toolStrip;
         private StatusStrip statusStrip;
-        private ToolStripButton ds;
-        private ToolStripButton fu;
-        private ToolStripButton gc;
-        private ToolStripButton dx;
-        private ToolStripButton hd;
+        private ToolStripButton selectButton;
+        private ToolStripButton extractButton;
+        private ToolStripButton installButton;
+        private ToolStripButton downloadButton;
+        private ToolStripButton resetButton;
         private ToolStripComboBox ec;
-        private ToolStripComboBox gt;
-        private ToolStripTextBox cc;
+        private ToolStripComboBox priorityBox;
+        private ToolStripTextBox folderBox;
         private ToolStripLabel fo;
-        private ToolStripLabel hg;
-        private ToolStripProgressBar hf;
+        private ToolStripLabel statusLabel;
+        private ToolStripProgressBar progressBar;
         private Button bz;
         private Button dw;
         private Button he;
         private Button fa;
         private Button fq;
         private Button gw;
-        private Timer ex;
-        private BackgroundWorker bw;
-        private BackgroundWorker dt;
-        private string ay;
-        private string az;
+        private Timer timer;
+        private BackgroundWorker listingWorker;
+        private BackgroundWorker installWorker;
+        private string programFolder;
+        private string workFolder;
         private string lastLock;
-        private string messageHandle;
-        private string valuesList;
-        private int ak;
+        private string listingStart;
+        private string listingRoot;
+        private int exitCode;
         private int v;
         private int firstFilter;
         private int cancelSet;
@@ -57,7 +57,7 @@ namespace WindowsHotfixDownloader
         private bool ac;
         private bool ad;
         private bool j;
-        private DateTime aa;
+        private DateTime startTime;
         internal UpdateCollection updates;
         private UpdateSession session;
         private IUpdateSearcher searcher;
@@ -74,50 +74,50 @@ namespace WindowsHotfixDownloader
 
         private void InitializeComponent()
         {
-            this.ca = new ListView();
+            this.hotfixList = new ListView();
             this.dc = new ListView();
-            this.dh = new ListView { View = View.Details, CheckBoxes = true, FullRowSelect = true };
+            this.updateList = new ListView { View = View.Details, CheckBoxes = true, FullRowSelect = true };
             this.ef = new ListView();
             this.ek = new ListView();
             this.eq = new ListView();
-            this.cm = new ColumnHeader { Text = string.Empty, Width = 400 };
-            this.di = new ColumnHeader { Text = string.Empty, Width = 400 };
-            this.cy = new ImageList();
-            this.ds = new ToolStripButton { Text = string.Empty, Image = IconResolver.ups };
-            this.fu = new ToolStripButton { CheckOnClick = true };
-            this.gc = new ToolStripButton { Image = IconResolver.upd };
-            this.dx = new ToolStripButton { Image = IconResolver.tick };
-            this.hd = new ToolStripButton { Image = IconResolver.DeleteRed };
+            this.hotfixHeader = new ColumnHeader { Text = string.Empty, Width = 400 };
+            this.updateHeader = new ColumnHeader { Text = string.Empty, Width = 400 };
+            this.images = new ImageList();
+            this.selectButton = new ToolStripButton { Text = string.Empty, Image = IconResolver.ups };
+            this.extractButton = new ToolStripButton { CheckOnClick = true };
+            this.installButton = new ToolStripButton { Image = IconResolver.upd };
+            this.downloadButton = new ToolStripButton { Image = IconResolver.tick };
+            this.resetButton = new ToolStripButton { Image = IconResolver.DeleteRed };
             this.ec = new ToolStripComboBox();
-            this.gt = new ToolStripComboBox();
-            this.cc = new ToolStripTextBox();
+            this.priorityBox = new ToolStripComboBox();
+            this.folderBox = new ToolStripTextBox();
             this.fo = new ToolStripLabel();
-            this.hg = new ToolStripLabel();
-            this.hf = new ToolStripProgressBar();
+            this.statusLabel = new ToolStripLabel();
+            this.progressBar = new ToolStripProgressBar();
             this.bz = new Button();
             this.dw = new Button();
             this.he = new Button();
             this.fa = new Button();
             this.fq = new Button();
             this.gw = new Button();
-            this.ex = new Timer();
-            this.bw = new BackgroundWorker();
-            this.dt = new BackgroundWorker();
-            this.toolStrip = new ToolStrip(new ToolStripItem[] { this.ds, this.gc, this.dx, this.hd, this.fu, this.ec, this.gt, this.cc, this.fo });
+            this.timer = new Timer();
+            this.listingWorker = new BackgroundWorker();
+            this.installWorker = new BackgroundWorker();
+            this.toolStrip = new ToolStrip(new ToolStripItem[] { this.selectButton, this.installButton, this.downloadButton, this.resetButton, this.extractButton, this.ec, this.priorityBox, this.folderBox, this.fo });
             this.statusStrip = new StatusStrip();
-            this.statusStrip.Items.AddRange(new ToolStripItem[] { this.hg, this.hf });
-            this.cy.Images.Add("DeleteRed", IconResolver.DeleteRed);
-            this.cy.Images.Add("tick", IconResolver.tick);
-            this.cy.Images.Add("upd", IconResolver.upd);
-            this.cy.Images.Add("ups", IconResolver.ups);
-            this.dh.SmallImageList = this.cy;
-            this.dh.Columns.AddRange(new ColumnHeader[] { this.di, new ColumnHeader { Text = string.Empty, Width = 100 } });
-            this.ca.Columns.Add(this.cm);
-            this.ca.Groups.AddRange(new ListViewGroup[] { new ListViewGroup(string.Empty), new ListViewGroup(string.Empty) });
-            this.ca.ListViewItemSorter = new AspectToken();
-            new LineConverter(this.ca).FreeStream(new DeviceLayout(6));
+            this.statusStrip.Items.AddRange(new ToolStripItem[] { this.statusLabel, this.progressBar });
+            this.images.Images.Add("DeleteRed", IconResolver.DeleteRed);
+            this.images.Images.Add("tick", IconResolver.tick);
+            this.images.Images.Add("upd", IconResolver.upd);
+            this.images.Images.Add("ups", IconResolver.ups);
+            this.updateList.SmallImageList = this.images;
+            this.updateList.Columns.AddRange(new ColumnHeader[] { this.updateHeader, new ColumnHeader { Text = string.Empty, Width = 100 } });
+            this.hotfixList.Columns.Add(this.hotfixHeader);
+            this.hotfixList.Groups.AddRange(new ListViewGroup[] { new ListViewGroup(string.Empty), new ListViewGroup(string.Empty) });
+            this.hotfixList.ListViewItemSorter = new AspectToken();
+            new LineConverter(this.hotfixList).FreeStream(new DeviceLayout(6));
             TabControl lists = new TabControl { Dock = DockStyle.Fill };
-            foreach (ListView list in new ListView[] { this.dh, this.ca, this.dc, this.ef, this.ek, this.eq })
+            foreach (ListView list in new ListView[] { this.updateList, this.hotfixList, this.dc, this.ef, this.ek, this.eq })
             {
                 list.Dock = DockStyle.Fill;
                 TabPage page = new TabPage();
@@ -126,31 +126,31 @@ namespace WindowsHotfixDownloader
             }
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
             buttons.Controls.AddRange(new Control[] { this.bz, this.dw, this.he, this.fa, this.fq, this.gw });
-            this.ds.Click += this.ResolveNode;
-            this.hd.Click += this.EnableIcon;
-            this.gc.Click += (sender, e) => this.dt.RunWorkerAsync();
-            this.dx.Click += this.BeginDownload;
-            this.bw.DoWork += this.ConnectPlugin;
-            this.dt.DoWork += this.FreeStream;
-            this.dt.RunWorkerCompleted += this.SaveOptions;
+            this.selectButton.Click += this.ResolveNode;
+            this.resetButton.Click += this.EnableIcon;
+            this.installButton.Click += (sender, e) => this.installWorker.RunWorkerAsync();
+            this.downloadButton.Click += this.BeginDownload;
+            this.listingWorker.DoWork += this.ConnectPlugin;
+            this.installWorker.DoWork += this.FreeStream;
+            this.installWorker.RunWorkerCompleted += this.SaveOptions;
             this.Load += this.BeginListing;
             this.ClientSize = new Size(900, 600);
             this.Controls.AddRange(new Control[] { lists, buttons, this.toolStrip, this.statusStrip });
         }
 
         /// <summary>
-        /// The first listing runs on bw, and the search for updates begins beside it.
+        /// The first listing runs on listingWorker, and the search for updates begins beside it.
         /// </summary>
         private void BeginListing(object sender, EventArgs e)
         {
-            this.bw.RunWorkerAsync();
+            this.listingWorker.RunWorkerAsync();
             this.session = new UpdateSession();
             this.searcher = this.session.CreateUpdateSearcher();
             this.searchJob = this.searcher.BeginSearch(string.Empty, new Outline(this), null);
         }
 
         /// <summary>
-        /// Search completed: the updates found fill dh and are kept in updates. Each of the update
+        /// Search completed: the updates found fill updateList and are kept in updates. Each of the update
         /// callbacks arrives on another thread and hands its work to the form's thread.
         /// </summary>
         internal void ConnectPlugin(ActivatorInfo form)
@@ -159,16 +159,16 @@ namespace WindowsHotfixDownloader
             {
                 form.updates = this.searcher.EndSearch(this.searchJob).Updates;
                 this.ShowUpdates();
-                this.hf.Maximum = this.updates.Count;
+                this.progressBar.Maximum = this.updates.Count;
             });
         }
 
         private void ShowUpdates()
         {
-            this.dh.Items.Clear();
+            this.updateList.Items.Clear();
             foreach (IUpdate update in this.updates)
             {
-                ListViewItem item = this.dh.Items.Add(update.Title, update.IsInstalled ? "tick" : "upd");
+                ListViewItem item = this.updateList.Items.Add(update.Title, update.IsInstalled ? "tick" : "upd");
                 item.SubItems.Add(update.IsInstalled.ToString());
                 item.Checked = !update.IsInstalled;
             }
@@ -176,8 +176,8 @@ namespace WindowsHotfixDownloader
 
         private void BeginDownload(object sender, EventArgs e)
         {
-            this.dx.Enabled = false;
-            this.hf.Value = 0;
+            this.downloadButton.Enabled = false;
+            this.progressBar.Value = 0;
             this.downloader = this.session.CreateUpdateDownloader();
             this.downloader.Updates = this.updates;
             this.downloadJob = this.downloader.BeginDownload(new DiskEventArgs(this), new SelectionInfo(this), null);
@@ -185,7 +185,7 @@ namespace WindowsHotfixDownloader
 
         internal void SetStatusText(string text)
         {
-            this.BeginInvoke((MethodInvoker)delegate { this.hg.Text = text; });
+            this.BeginInvoke((MethodInvoker)delegate { this.statusLabel.Text = text; });
         }
 
         /// <summary>
@@ -193,7 +193,7 @@ namespace WindowsHotfixDownloader
         /// </summary>
         internal void DisableSolution(int index)
         {
-            this.BeginInvoke((MethodInvoker)delegate { this.hf.Value = Math.Min(index + 1, this.hf.Maximum); });
+            this.BeginInvoke((MethodInvoker)delegate { this.progressBar.Value = Math.Min(index + 1, this.progressBar.Maximum); });
         }
 
         /// <summary>
@@ -219,8 +219,8 @@ namespace WindowsHotfixDownloader
             {
                 this.installer.EndInstall(this.installationJob);
                 this.ShowUpdates();
-                this.hf.Value = this.hf.Maximum;
-                this.dx.Enabled = true;
+                this.progressBar.Value = this.progressBar.Maximum;
+                this.downloadButton.Enabled = true;
             });
         }
 
@@ -253,11 +253,11 @@ namespace WindowsHotfixDownloader
         }
 
         /// <summary>
-        /// Sets the working folder az, under which each item gets its numbered folder.
+        /// Sets the working folder workFolder, under which each item gets its numbered folder.
         /// </summary>
         private void ConnectPlugin(string folder, string name)
         {
-            this.az = Path.Combine(folder, name);
+            this.workFolder = Path.Combine(folder, name);
         }
 
         /// <summary>

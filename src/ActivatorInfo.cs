@@ -10,10 +10,10 @@ namespace WindowsHotfixDownloader
         /// <summary>
         /// Walks one listing level for a and adds one row per entry; an entry that leads further
         /// recurses instead of making a row. An exception on any single line drops that line only,
-        /// because each line has its own try. It runs on bw's thread, so its changes to the controls
+        /// because each line has its own try. It runs on listingWorker's thread, so its changes to the controls
         /// go to the form's thread with Invoke.
         /// </summary>
-        private void vm(string a)
+        private void WalkListing(string a)
         {
             string listing = TestBitmap(a);
             // Nothing is parsed or added while j is set, and the listing is still fetched first.
@@ -90,7 +90,7 @@ namespace WindowsHotfixDownloader
                                     }
                                     // text3 is derived from a, not from the line. The replacement
                                     // below happens only when the test on that result holds.
-                                    string text3 = Form.ConnectPlugin(a, ToolboxToken.ConnectPlugin(valuesList));
+                                    string text3 = Form.ConnectPlugin(a, ToolboxToken.ConnectPlugin(listingRoot));
                                     if (EditorLayout.ConnectPlugin(text3))
                                     {
                                         text3 = ActionCollection.ConnectPlugin(1054);
@@ -106,7 +106,7 @@ namespace WindowsHotfixDownloader
                                     // combined value is used for rows below.
                                     if (VectorOptions.ConnectPlugin(text, ActionCollection.ConnectPlugin(1084)))
                                     {
-                                        vm(DeploymentAttribute.ConnectPlugin(a, strA));
+                                        WalkListing(DeploymentAttribute.ConnectPlugin(a, strA));
                                     }
                                     else
                                     {
@@ -142,7 +142,7 @@ namespace WindowsHotfixDownloader
                                         // reads use StreamHelper with looked-up indexes, so
                                         // changing this order changes what those reads see.
                                         System.Windows.Forms.ListViewItem listViewItem = CommandProvider.ConnectPlugin();
-                                        Invoke((System.Windows.Forms.MethodInvoker) delegate { SelectionInvoker.ConnectPlugin(ca, cy); });
+                                        Invoke((System.Windows.Forms.MethodInvoker) delegate { SelectionInvoker.ConnectPlugin(hotfixList, images); });
                                         CommandList.ConnectPlugin(listViewItem, title);
                                         FileOptions.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), PcitureDictionary.ConnectPlugin(text2));
                                         FileOptions.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), text4);
@@ -150,20 +150,20 @@ namespace WindowsHotfixDownloader
                                         FileOptions.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), strA2);
                                         FileOptions.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), DeploymentAttribute.ConnectPlugin(a, strA));
                                         FileOptions.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), text3);
-                                        // The row goes into one of two existing groups of ca,
+                                        // The row goes into one of two existing groups of hotfixList,
                                         // picked by index, depending on this test on text3.
                                         if (!VectorOptions.ConnectPlugin(PcitureDictionary.ConnectPlugin(text3), ActionCollection.ConnectPlugin(1130)))
                                         {
-                                            OutlineInfo.ConnectPlugin(listViewItem, PageStack.ConnectPlugin(GroupCollection.ConnectPlugin(ca), ServerLoader.ConnectPlugin(408)));
+                                            OutlineInfo.ConnectPlugin(listViewItem, PageStack.ConnectPlugin(GroupCollection.ConnectPlugin(hotfixList), ServerLoader.ConnectPlugin(408)));
                                         }
                                         else
                                         {
-                                            OutlineInfo.ConnectPlugin(listViewItem, PageStack.ConnectPlugin(GroupCollection.ConnectPlugin(ca), ServerLoader.ConnectPlugin(412)));
+                                            OutlineInfo.ConnectPlugin(listViewItem, PageStack.ConnectPlugin(GroupCollection.ConnectPlugin(hotfixList), ServerLoader.ConnectPlugin(412)));
                                         }
                                         // The item and its group are already set, but nothing
                                         // reaches the list unless this lookup with the combined a
                                         // and strA returns null. Otherwise the built item is dropped.
-                                        if (NodeQueue.ConnectPlugin(ca, DeploymentAttribute.ConnectPlugin(a, strA)) == null)
+                                        if (NodeQueue.ConnectPlugin(hotfixList, DeploymentAttribute.ConnectPlugin(a, strA)) == null)
                                         {
                                             DateTime dateTime = default(DateTime);
                                             // If this conversion throws, the catch below drops the
@@ -307,7 +307,7 @@ namespace WindowsHotfixDownloader
                                             }
                                             // The row is added only after all subitems and the
                                             // image are set.
-                                            Invoke((System.Windows.Forms.MethodInvoker) delegate { DomainEditor.ConnectPlugin(NetworkHelper.ConnectPlugin(ca), listViewItem); });
+                                            Invoke((System.Windows.Forms.MethodInvoker) delegate { DomainEditor.ConnectPlugin(NetworkHelper.ConnectPlugin(hotfixList), listViewItem); });
                                             // The array size and the four indexes all come from
                                             // lookups. They must stay consistent, or an index
                                             // throws and the catch drops this entry after it was
@@ -316,11 +316,11 @@ namespace WindowsHotfixDownloader
                                             statusParts[ServerLoader.ConnectPlugin(648)] = ActionCollection.ConnectPlugin(1434);
                                             statusParts[ServerLoader.ConnectPlugin(652)] = lastLock;
                                             statusParts[ServerLoader.ConnectPlugin(656)] = ActionCollection.ConnectPlugin(1451);
-                                            statusParts[ServerLoader.ConnectPlugin(660)] = EmulatorCollection.ConnectPlugin(NetworkHelper.ConnectPlugin(ca));
+                                            statusParts[ServerLoader.ConnectPlugin(660)] = EmulatorCollection.ConnectPlugin(NetworkHelper.ConnectPlugin(hotfixList));
                                             // The status is built after the add, so anything it
-                                            // reads from ca already includes the new row.
-                                            Invoke((System.Windows.Forms.MethodInvoker) delegate { CommandHelper.ConnectPlugin(hg, ConfigSite.ConnectPlugin(statusParts)); });
-                                            Invoke((System.Windows.Forms.MethodInvoker) delegate { DriveConverter.ConnectPlugin(cm, ResourceLayout.ConnectPlugin(lastLock, ActionCollection.ConnectPlugin(1474), (object)EmulatorCollection.ConnectPlugin(NetworkHelper.ConnectPlugin(ca)))); });
+                                            // reads from hotfixList already includes the new row.
+                                            Invoke((System.Windows.Forms.MethodInvoker) delegate { CommandHelper.ConnectPlugin(statusLabel, ConfigSite.ConnectPlugin(statusParts)); });
+                                            Invoke((System.Windows.Forms.MethodInvoker) delegate { DriveConverter.ConnectPlugin(hotfixHeader, ResourceLayout.ConnectPlugin(lastLock, ActionCollection.ConnectPlugin(1474), (object)EmulatorCollection.ConnectPlugin(NetworkHelper.ConnectPlugin(hotfixList)))); });
                                             DiskScope.ConnectPlugin();
                                         }
                                     }
@@ -386,8 +386,8 @@ namespace WindowsHotfixDownloader
         }
 
         /// <summary>
-        /// Has the DoWorkEventArgs signature. Both tests of bw are evaluated because | does not
-        /// short-circuit, and the walk starts from messageHandle when either equals its lookup.
+        /// Has the DoWorkEventArgs signature. Both tests of listingWorker are evaluated because | does not
+        /// short-circuit, and the walk starts from listingStart when either equals its lookup.
         /// Because every exception is caught here, a BackgroundWorker running this would report no
         /// error when it completes.
         /// </summary>
@@ -395,10 +395,10 @@ namespace WindowsHotfixDownloader
         {
             try
             {
-                if ((StoreType.ConnectPlugin(bw) ? 1 : 0) == ServerLoader.ConnectPlugin(780)
-                    | (DockingPaneManager.ConnectPlugin(bw) ? 1 : 0) == ServerLoader.ConnectPlugin(784))
+                if ((StoreType.ConnectPlugin(listingWorker) ? 1 : 0) == ServerLoader.ConnectPlugin(780)
+                    | (DockingPaneManager.ConnectPlugin(listingWorker) ? 1 : 0) == ServerLoader.ConnectPlugin(784))
                 {
-                    vm(messageHandle);
+                    WalkListing(listingStart);
                 }
             }
             catch (Exception)
@@ -457,7 +457,7 @@ namespace WindowsHotfixDownloader
         }
 
         /// <summary>
-        /// Puts a into the first group of ca that passes the test. If none passes, it creates that
+        /// Puts a into the first group of hotfixList that passes the test. If none passes, it creates that
         /// group, adds it, and then assigns a. Exceptions are swallowed, which leaves a without a
         /// group.
         /// </summary>
@@ -468,7 +468,7 @@ namespace WindowsHotfixDownloader
                 // The lookup is cast to byte before the zero test, so only its low 8 bits count.
                 // For example, 256 becomes 0 and gives false.
                 bool flag = (byte)ServerLoader.ConnectPlugin(956) != 0;
-                IEnumerator enumerator = AspectDictionary.ConnectPlugin(GroupCollection.ConnectPlugin(ca));
+                IEnumerator enumerator = AspectDictionary.ConnectPlugin(GroupCollection.ConnectPlugin(hotfixList));
                 try
                 {
                     while (ToolbarResolver.ConnectPlugin(enumerator))
@@ -501,7 +501,7 @@ namespace WindowsHotfixDownloader
                     // The new group is built from the same fixed text used in the match test
                     // above.
                     System.Windows.Forms.ListViewGroup listViewGroup2 = StoreOptions.ConnectPlugin(ActionCollection.ConnectPlugin(1570));
-                    DriveTable.ConnectPlugin(GroupCollection.ConnectPlugin(ca), listViewGroup2);
+                    DriveTable.ConnectPlugin(GroupCollection.ConnectPlugin(hotfixList), listViewGroup2);
                     OutlineInfo.ConnectPlugin(a, listViewGroup2);
                 }
             }
@@ -511,10 +511,10 @@ namespace WindowsHotfixDownloader
         }
 
         /// <summary>
-        /// Builds a string from cc, lastLock and, in the second branch, a subitem of a. It returns
+        /// Builds a string from folderBox, lastLock and, in the second branch, a subitem of a. It returns
         /// an empty string if any step throws.
         /// </summary>
-        private string vo(System.Windows.Forms.ListViewItem a)
+        private string ItemFolder(System.Windows.Forms.ListViewItem a)
         {
             string result = "";
             try
@@ -523,7 +523,7 @@ namespace WindowsHotfixDownloader
                 // subitem itself is not used.
                 if (ActivatorQueue.ConnectPlugin(OptionsOptions.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(a), ServerLoader.ConnectPlugin(964))), ActionCollection.ConnectPlugin(1537)))
                 {
-                    result = ProcessTable.ConnectPlugin(ConfigScope.ConnectPlugin(cc), ActionCollection.ConnectPlugin(1607), lastLock);
+                    result = ProcessTable.ConnectPlugin(ConfigScope.ConnectPlugin(folderBox), ActionCollection.ConnectPlugin(1607), lastLock);
                 }
                 else
                 {
@@ -531,7 +531,7 @@ namespace WindowsHotfixDownloader
                     // with the five slots filled. An index out of range throws, and the empty
                     // result is returned.
                     string[] pathParts = new string[ServerLoader.ConnectPlugin(968)];
-                    pathParts[ServerLoader.ConnectPlugin(972)] = ConfigScope.ConnectPlugin(cc);
+                    pathParts[ServerLoader.ConnectPlugin(972)] = ConfigScope.ConnectPlugin(folderBox);
                     pathParts[ServerLoader.ConnectPlugin(976)] = ActionCollection.ConnectPlugin(1607);
                     pathParts[ServerLoader.ConnectPlugin(980)] = lastLock;
                     pathParts[ServerLoader.ConnectPlugin(984)] = ActionCollection.ConnectPlugin(517);

@@ -589,7 +589,7 @@ namespace WindowsHotfixDownloader
     {
         internal static readonly MethodType keywordsPosition;
 
-        // ds starts out showing ups (designer), and this branch sets ds back to its starting text (string 110).
+        // selectButton starts out showing ups (designer), and this branch sets selectButton back to its starting text (string 110).
         internal static System.Drawing.Bitmap ConnectPlugin()
         {
             return IconResolver.ups;
@@ -1084,7 +1084,7 @@ namespace WindowsHotfixDownloader
     {
         internal static readonly PageStream keywordsPosition;
 
-        // The file written beside the expand tool (az + 7223, ActivitySettings = _7z1); the other
+        // The file written beside the expand tool (workFolder + 7223, ActivitySettings = _7z1); the other
         // 7z resource, so the two helper files differ. Which of 7z/7z1 is the exe is a guess.
         internal static byte[] ConnectPlugin()
         {
@@ -1152,7 +1152,7 @@ namespace WindowsHotfixDownloader
     {
         internal static readonly PaneProvider keywordsPosition;
 
-        // The folder that the form makes its working folder az under.
+        // The folder that the form makes its working folder, workFolder, under.
         internal static string ConnectPlugin()
         {
             return System.IO.Path.GetTempPath();

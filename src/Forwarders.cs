@@ -120,7 +120,7 @@ namespace WindowsHotfixDownloader
 
     internal sealed class BookmarkSite
     {
-        // Visible rather than Enabled: also used on the progress bar hf, and DirectoryHelper sets the
+        // Visible rather than Enabled: also used on progressBar, and DirectoryHelper sets the
         // other flag on ec.
         internal static void ConnectPlugin(System.Windows.Forms.ToolStripItem item, bool value)
         {
@@ -913,7 +913,7 @@ namespace WindowsHotfixDownloader
 
     internal sealed class XmlFileSettings
     {
-        // Image for ds after the uncheck-all branch (back to the check-all state).
+        // Image for selectButton after the uncheck-all branch (back to the check-all state).
         internal static System.Drawing.Bitmap ConnectPlugin()
         {
             return IconResolver.tick;

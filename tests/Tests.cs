@@ -241,12 +241,12 @@ namespace WindowsHotfixDownloader.Tests
         {
             using (ActivatorInfo form = OpenForm(UpdateFolder()))
             {
-                ListView list = Field<ListView>(form, "dh");
+                ListView list = Field<ListView>(form, "updateList");
                 list.Items.Add("a").Checked = true;
                 list.Items.Add("b").Checked = true;
-                Field<ToolStripButton>(form, "ds").PerformClick();
+                Field<ToolStripButton>(form, "selectButton").PerformClick();
                 Check(list.CheckedItems.Count == 0 && list.Items.Count == 2, "select none to clear every check");
-                Field<ToolStripButton>(form, "hd").PerformClick();
+                Field<ToolStripButton>(form, "resetButton").PerformClick();
                 Check(list.Items.Count == 0, "reset to empty the lists");
             }
         }
@@ -256,17 +256,17 @@ namespace WindowsHotfixDownloader.Tests
             string folder = UpdateFolder("KB1.msu", "KB2.msu");
             using (ActivatorInfo form = OpenForm(folder))
             {
-                ListView list = Field<ListView>(form, "dh");
+                ListView list = Field<ListView>(form, "updateList");
                 Check(list.Items.Count == 2 && list.Items[0].Text == "KB1" && list.Items[1].SubItems[1].Text == "False", "both updates listed, not installed");
-                ToolStripProgressBar bar = Field<ToolStripProgressBar>(form, "hf");
-                Field<ToolStripButton>(form, "dx").PerformClick();
-                Pump(() => Field<ToolStripButton>(form, "dx").Enabled);
+                ToolStripProgressBar bar = Field<ToolStripProgressBar>(form, "progressBar");
+                Field<ToolStripButton>(form, "downloadButton").PerformClick();
+                Pump(() => Field<ToolStripButton>(form, "downloadButton").Enabled);
                 Check(list.Items[0].ImageKey == "tick" && list.Items[1].SubItems[1].Text == "True" && bar.Value == bar.Maximum && bar.Maximum == 2, "both marked installed and the bar full");
                 Check(File.ReadAllLines(Path.Combine(folder, "installed.txt")).Length == 2 && Directory.GetFiles(Path.Combine(folder, "Download")).Length == 2, "both downloaded and recorded");
             }
             using (ActivatorInfo form = OpenForm(UpdateFolder()))
             {
-                Check(form.updates.Count == 0 && Field<ListView>(form, "dh").Items.Count == 0, "an empty folder to give an empty list");
+                Check(form.updates.Count == 0 && Field<ListView>(form, "updateList").Items.Count == 0, "an empty folder to give an empty list");
             }
         }
 
@@ -274,7 +274,7 @@ namespace WindowsHotfixDownloader.Tests
         {
             using (ActivatorInfo form = OpenForm(UpdateFolder()))
             {
-                ListView list = Field<ListView>(form, "dh");
+                ListView list = Field<ListView>(form, "updateList");
                 list.Items.Add("no-such-package").Checked = true;
                 // Off the form's thread, as the worker runs it, with cross-thread access refused.
                 Control.CheckForIllegalCrossThreadCalls = true;
@@ -284,7 +284,7 @@ namespace WindowsHotfixDownloader.Tests
                 Pump(() => !worker.IsAlive);
                 Control.CheckForIllegalCrossThreadCalls = false;
                 Check(error == null, "the controls changed on the form's thread");
-                Check(Field<string>(form, "az") == Path.GetTempPath() && Field<ToolStripProgressBar>(form, "hf").Maximum == 1, "the working folder and the bar's range");
+                Check(Field<string>(form, "workFolder") == Path.GetTempPath() && Field<ToolStripProgressBar>(form, "progressBar").Maximum == 1, "the working folder and the bar's range");
                 Check(list.Items.Count == 0, "the handled item taken off the list");
             }
         }
@@ -297,11 +297,11 @@ namespace WindowsHotfixDownloader.Tests
             {
                 Check((string)Call(form, "TestBitmap", listing) == "<a href=\"x\">x</a>", "the listing's text");
                 SetLookup(664, 1);
-                Call(form, "vm", listing);
-                Check(Field<ListView>(form, "ca").Items.Count == 0, "blank texts to add no row");
+                Call(form, "WalkListing", listing);
+                Check(Field<ListView>(form, "hotfixList").Items.Count == 0, "blank texts to add no row");
                 // Texts and steps that cut "KB1.msu" and the date "2020-01-01" out of the line.
                 File.WriteAllText(listing, "KB1.msu>2020-01-01>5M");
-                FormField("valuesList").SetValue(form, string.Empty);
+                FormField("listingRoot").SetValue(form, string.Empty);
                 foreach (int offset in new[] { 935, 958, 983, 1038, 1084, 1095, 1114, 1120 })
                 {
                     SetText(offset, "#");
@@ -316,9 +316,9 @@ namespace WindowsHotfixDownloader.Tests
                 SetLookups(416, 4, 3);
                 // Walked twice on the listing's worker, as the form starts it, with cross-thread
                 // access refused.
-                FormField("messageHandle").SetValue(form, listing);
-                BackgroundWorker worker = Field<BackgroundWorker>(form, "bw");
-                ListView rows = Field<ListView>(form, "ca");
+                FormField("listingStart").SetValue(form, listing);
+                BackgroundWorker worker = Field<BackgroundWorker>(form, "listingWorker");
+                ListView rows = Field<ListView>(form, "hotfixList");
                 ((TabControl)rows.Parent.Parent).SelectedTab = (TabPage)rows.Parent;
                 // The status text has four parts.
                 SetLookups(644, 4, 0, 1, 2, 3);

@@ -12,8 +12,8 @@ namespace WindowsHotfixDownloader
     public sealed partial class ActivatorInfo : System.Windows.Forms.Form
     {
         /// <summary>
-        /// Handles ds in two states. The first branch runs when ds matches string 0x87, the second
-        /// when it matches 110. Each branch writes to ds, through CommandHelper, the id the other
+        /// Handles selectButton in two states. The first branch runs when selectButton matches string 0x87, the second
+        /// when it matches 110. Each branch writes to selectButton, through CommandHelper, the id the other
         /// branch tests for. Any exception ends the handler silently, and items already changed
         /// stay changed.
         /// </summary>
@@ -21,18 +21,18 @@ namespace WindowsHotfixDownloader
         {
             try
             {
-                if (ActivatorQueue.ConnectPlugin(ConfigScope.ConnectPlugin(this.ds), ActionCollection.ConnectPlugin(0x87)))
+                if (ActivatorQueue.ConnectPlugin(ConfigScope.ConnectPlugin(this.selectButton), ActionCollection.ConnectPlugin(0x87)))
                 {
                     IEnumerator enumerator = default(IEnumerator);
                     try
                     {
-                        enumerator = BitmapDesigner.ConnectPlugin(NetworkHelper.ConnectPlugin(this.dh));
+                        enumerator = BitmapDesigner.ConnectPlugin(NetworkHelper.ConnectPlugin(this.updateList));
                         while (ToolbarResolver.ConnectPlugin(enumerator))
                         {
                             ListViewItem current = (ListViewItem) ConfigService.ConnectPlugin(enumerator);
-                            PartitionManager.ConnectPlugin(this.ds, ActionCollection.ConnectPlugin(0x9c));
-                            CommandHelper.ConnectPlugin(this.ds, ActionCollection.ConnectPlugin(110));
-                            FileSet.ConnectPlugin(this.ds, MethodType.ConnectPlugin());
+                            PartitionManager.ConnectPlugin(this.selectButton, ActionCollection.ConnectPlugin(0x9c));
+                            CommandHelper.ConnectPlugin(this.selectButton, ActionCollection.ConnectPlugin(110));
+                            FileSet.ConnectPlugin(this.selectButton, MethodType.ConnectPlugin());
                             DockingPane.ConnectPlugin(current, ServerLoader.ConnectPlugin(2476) != 0);
                         }
                     }
@@ -47,18 +47,18 @@ namespace WindowsHotfixDownloader
                         }
                     }
                 }
-                else if (ActivatorQueue.ConnectPlugin(ConfigScope.ConnectPlugin(this.ds), ActionCollection.ConnectPlugin(110)))
+                else if (ActivatorQueue.ConnectPlugin(ConfigScope.ConnectPlugin(this.selectButton), ActionCollection.ConnectPlugin(110)))
                 {
                     IEnumerator enumerator2 = default(IEnumerator);
                     try
                     {
-                        enumerator2 = PartitionInfo.ConnectPlugin(ConnectionHelper.ConnectPlugin(this.dh));
+                        enumerator2 = PartitionInfo.ConnectPlugin(ConnectionHelper.ConnectPlugin(this.updateList));
                         while (ToolbarResolver.ConnectPlugin(enumerator2))
                         {
                             ListViewItem item = (ListViewItem) ConfigService.ConnectPlugin(enumerator2);
-                            PartitionManager.ConnectPlugin(this.ds, ActionCollection.ConnectPlugin(0xc5));
-                            CommandHelper.ConnectPlugin(this.ds, ActionCollection.ConnectPlugin(0x87));
-                            FileSet.ConnectPlugin(this.ds, XmlFileSettings.ConnectPlugin());
+                            PartitionManager.ConnectPlugin(this.selectButton, ActionCollection.ConnectPlugin(0xc5));
+                            CommandHelper.ConnectPlugin(this.selectButton, ActionCollection.ConnectPlugin(0x87));
+                            FileSet.ConnectPlugin(this.selectButton, XmlFileSettings.ConnectPlugin());
                             DockingPane.ConnectPlugin(item, ServerLoader.ConnectPlugin(2480) != 0);
                         }
                     }
@@ -80,16 +80,16 @@ namespace WindowsHotfixDownloader
 
         /// <summary>
         /// Starts FileName with optional Arguments and a window style, applies a priority class
-        /// chosen by this.gt, and waits if asked. Any exception is shown in a message box and never
+        /// chosen by this.priorityBox, and waits if asked. Any exception is shown in a message box and never
         /// rethrown, so callers carry on with their next step.
         /// </summary>
         public void ConnectPlugin(string FileName, string Arguments, bool WaitUntilComplete, ProcessWindowStyle WindowStyle)
         {
             try
             {
-                // ak is assigned before the launch. If anything below throws, ak keeps this value,
+                // exitCode is assigned before the launch. If anything below throws, exitCode keeps this value,
                 // because the later assignment is never reached.
-                ak = ServerLoader.ConnectPlugin(2484);
+                exitCode = ServerLoader.ConnectPlugin(2484);
                 System.Diagnostics.Process process = ControlSerializer.ConnectPlugin();
                 OptionsInvoker.ConnectPlugin(VectorDesigner.ConnectPlugin(process), FileName);
                 // Arguments are applied only when this check fails. Otherwise the process keeps
@@ -100,29 +100,29 @@ namespace WindowsHotfixDownloader
                 }
                 TextFileProvider.ConnectPlugin(VectorDesigner.ConnectPlugin(process), WindowStyle);
                 bool flag = DirectoryTree.ConnectPlugin(process);
-                // The chain is tested in order and the first match wins. Any value of this.gt that
+                // The chain is tested in order and the first match wins. Any value of this.priorityBox that
                 // matches none of the entries falls through to the final else.
-                if (ActivatorQueue.ConnectPlugin(ConfigScope.ConnectPlugin(this.gt), ActionCollection.ConnectPlugin(0x1a7)))
+                if (ActivatorQueue.ConnectPlugin(ConfigScope.ConnectPlugin(this.priorityBox), ActionCollection.ConnectPlugin(0x1a7)))
                 {
                     PaneQueue.ConnectPlugin(process, (ProcessPriorityClass) ServerLoader.ConnectPlugin(2488));
                 }
-                else if (ActivatorQueue.ConnectPlugin(ConfigScope.ConnectPlugin(this.gt), ActionCollection.ConnectPlugin(0x1b0)))
+                else if (ActivatorQueue.ConnectPlugin(ConfigScope.ConnectPlugin(this.priorityBox), ActionCollection.ConnectPlugin(0x1b0)))
                 {
                     PaneQueue.ConnectPlugin(process, (ProcessPriorityClass) ServerLoader.ConnectPlugin(2492));
                 }
-                else if (ActivatorQueue.ConnectPlugin(ConfigScope.ConnectPlugin(this.gt), ActionCollection.ConnectPlugin(0x1c7)))
+                else if (ActivatorQueue.ConnectPlugin(ConfigScope.ConnectPlugin(this.priorityBox), ActionCollection.ConnectPlugin(0x1c7)))
                 {
                     PaneQueue.ConnectPlugin(process, (ProcessPriorityClass) ServerLoader.ConnectPlugin(2496));
                 }
-                else if (ActivatorQueue.ConnectPlugin(ConfigScope.ConnectPlugin(this.gt), ActionCollection.ConnectPlugin(0x1d4)))
+                else if (ActivatorQueue.ConnectPlugin(ConfigScope.ConnectPlugin(this.priorityBox), ActionCollection.ConnectPlugin(0x1d4)))
                 {
                     PaneQueue.ConnectPlugin(process, (ProcessPriorityClass) ServerLoader.ConnectPlugin(2500));
                 }
-                else if (ActivatorQueue.ConnectPlugin(ConfigScope.ConnectPlugin(this.gt), ActionCollection.ConnectPlugin(0x1eb)))
+                else if (ActivatorQueue.ConnectPlugin(ConfigScope.ConnectPlugin(this.priorityBox), ActionCollection.ConnectPlugin(0x1eb)))
                 {
                     PaneQueue.ConnectPlugin(process, (ProcessPriorityClass) ServerLoader.ConnectPlugin(2504));
                 }
-                else if (ActivatorQueue.ConnectPlugin(ConfigScope.ConnectPlugin(this.gt), ActionCollection.ConnectPlugin(500)))
+                else if (ActivatorQueue.ConnectPlugin(ConfigScope.ConnectPlugin(this.priorityBox), ActionCollection.ConnectPlugin(500)))
                 {
                     PaneQueue.ConnectPlugin(process, (ProcessPriorityClass) ServerLoader.ConnectPlugin(2508));
                 }
@@ -144,7 +144,7 @@ namespace WindowsHotfixDownloader
                         }
                     }
                 }
-                ak = ContextScope.ConnectPlugin(process);
+                exitCode = ContextScope.ConnectPlugin(process);
                 Window.ConnectPlugin(process);
             }
             catch (Exception exception)
@@ -161,23 +161,23 @@ namespace WindowsHotfixDownloader
         private void FreeStream(object sender, DoWorkEventArgs e)
         {
             this.ConnectPlugin(PaneProvider.ConnectPlugin(), ActionCollection.ConnectPlugin(3046));
-            // The non-short-circuit | evaluates both checks on this.dt every time. The install
+            // The non-short-circuit | evaluates both checks on this.installWorker every time. The install
             // pass is skipped only when neither check matches its constant.
-            if (((StoreType.ConnectPlugin(this.dt) ? 1 : 0) == ServerLoader.ConnectPlugin(2520)) | ((DockingPaneManager.ConnectPlugin(this.dt) ? 1 : 0) == ServerLoader.ConnectPlugin(2524)))
+            if (((StoreType.ConnectPlugin(this.installWorker) ? 1 : 0) == ServerLoader.ConnectPlugin(2520)) | ((DockingPaneManager.ConnectPlugin(this.installWorker) ? 1 : 0) == ServerLoader.ConnectPlugin(2524)))
             {
-                this.Invoke((MethodInvoker) delegate { DeviceInfo.ConnectPlugin(this.hf, ServerLoader.ConnectPlugin(2528)); });
+                this.Invoke((MethodInvoker) delegate { DeviceInfo.ConnectPlugin(this.progressBar, ServerLoader.ConnectPlugin(2528)); });
                 // num sits before the separator string in the status text and num2 after it. num
-                // is also the suffix of each item's working folder under az, so the text and the
+                // is also the suffix of each item's working folder under workFolder, so the text and the
                 // folder name move together.
                 int num = ServerLoader.ConnectPlugin(2532);
                 // The progress bar's range and num2 come from the same collection count, read once
                 // before the loop. Nothing inside the loop recomputes them.
-                this.Invoke((MethodInvoker) delegate { StreamAttribute.ConnectPlugin(this.hf, SymbolScope.ConnectPlugin(ConnectionHelper.ConnectPlugin(this.dh))); });
-                int num2 = SymbolScope.ConnectPlugin(ConnectionHelper.ConnectPlugin(this.dh));
+                this.Invoke((MethodInvoker) delegate { StreamAttribute.ConnectPlugin(this.progressBar, SymbolScope.ConnectPlugin(ConnectionHelper.ConnectPlugin(this.updateList))); });
+                int num2 = SymbolScope.ConnectPlugin(ConnectionHelper.ConnectPlugin(this.updateList));
                 IEnumerator enumerator = default(IEnumerator);
                 try
                 {
-                    enumerator = PartitionInfo.ConnectPlugin(ConnectionHelper.ConnectPlugin(this.dh));
+                    enumerator = PartitionInfo.ConnectPlugin(ConnectionHelper.ConnectPlugin(this.updateList));
                     while (ToolbarResolver.ConnectPlugin(enumerator))
                     {
                         ListViewItem item = (ListViewItem) ConfigService.ConnectPlugin(enumerator);
@@ -187,7 +187,7 @@ namespace WindowsHotfixDownloader
                         string str2 = OptionsOptions.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(item), ServerLoader.ConnectPlugin(2536)));
                         if (RegistryTable.ConnectPlugin(str2))
                         {
-                            ToolStripLabel lbl = this.hg;
+                            ToolStripLabel lbl = this.statusLabel;
                             object[] expressions = new object[] { ActionCollection.ConnectPlugin(7017), num, ActionCollection.ConnectPlugin(0x6b1), num2, DeploymentAttribute.ConnectPlugin(ActionCollection.ConnectPlugin(0x2c), ResourceContext.ConnectPlugin(item)) };
                             this.Invoke((MethodInvoker) delegate { CommandHelper.ConnectPlugin(lbl, ConfigSite.ConnectPlugin(expressions)); });
                             // The launch helper catches its own exceptions and shows them without
@@ -197,15 +197,15 @@ namespace WindowsHotfixDownloader
                             {
                                 this.Invoke((MethodInvoker) delegate { ProcessDesigner.ConnectPlugin(item, PluginEventArgs.ConnectPlugin()); });
                                 // The same test on str2 comes back at the expansion step. The two
-                                // launch forms differ in the program taken from ay and in the
+                                // launch forms differ in the program taken from programFolder and in the
                                 // prefix put before str2.
                                 if (!QueueSet.ConnectPlugin(PcitureDictionary.ConnectPlugin(str2), ActionCollection.ConnectPlugin(4508)))
                                 {
-                                    this.ConnectPlugin(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(1035), ay, ActionCollection.ConnectPlugin(7042)), ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(1035), str2, ActionCollection.ConnectPlugin(7063)), ServerLoader.ConnectPlugin(2564) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2568));
+                                    this.ConnectPlugin(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(1035), programFolder, ActionCollection.ConnectPlugin(7042)), ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(1035), str2, ActionCollection.ConnectPlugin(7063)), ServerLoader.ConnectPlugin(2564) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2568));
                                 }
                                 else
                                 {
-                                    this.ConnectPlugin(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(1035), ay, ActionCollection.ConnectPlugin(7102)), ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7127), str2, ActionCollection.ConnectPlugin(7063)), ServerLoader.ConnectPlugin(2572) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2576));
+                                    this.ConnectPlugin(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(1035), programFolder, ActionCollection.ConnectPlugin(7102)), ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7127), str2, ActionCollection.ConnectPlugin(7063)), ServerLoader.ConnectPlugin(2572) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2576));
                                 }
                             }
                             catch
@@ -214,34 +214,34 @@ namespace WindowsHotfixDownloader
                             }
                             try
                             {
-                                // Expansion and install only run when the check on this.fu passes.
+                                // Expansion and install only run when the check on this.extractButton passes.
                                 // Otherwise the item goes straight to the status update and folder
                                 // handling below.
-                                if (PartitionStream.ConnectPlugin(this.fu))
+                                if (PartitionStream.ConnectPlugin(this.extractButton))
                                 {
                                     // Both branches end with the same call on the folder. When the
                                     // folder already exists, its two prefixed forms first go
                                     // through DisableSolution.
-                                    if (DirectorySite.ConnectPlugin(DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7144))))
+                                    if (DirectorySite.ConnectPlugin(DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7144))))
                                     {
-                                        string TempFolder = this.DisableSolution(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7151), az, ActionCollection.ConnectPlugin(7176)));
-                                        string HotfixFiles = this.DisableSolution(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7185), az, ActionCollection.ConnectPlugin(7176)));
-                                        SelectionManager.ConnectPlugin(DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7144)));
+                                        string TempFolder = this.DisableSolution(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7151), workFolder, ActionCollection.ConnectPlugin(7176)));
+                                        string HotfixFiles = this.DisableSolution(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7185), workFolder, ActionCollection.ConnectPlugin(7176)));
+                                        SelectionManager.ConnectPlugin(DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7144)));
                                     }
                                     else
                                     {
-                                        SelectionManager.ConnectPlugin(DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7144)));
+                                        SelectionManager.ConnectPlugin(DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7144)));
                                     }
                                     // Each helper file is written only when absent, so one copy
                                     // serves every item. Both are removed once, after the whole
                                     // loop.
-                                    if (!RegistryTable.ConnectPlugin(DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7210))))
+                                    if (!RegistryTable.ConnectPlugin(DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7210))))
                                     {
-                                        SolutionOptions.ConnectPlugin(DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7210)), PageStream.ConnectPlugin());
+                                        SolutionOptions.ConnectPlugin(DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7210)), PageStream.ConnectPlugin());
                                     }
-                                    if (!RegistryTable.ConnectPlugin(DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7223))))
+                                    if (!RegistryTable.ConnectPlugin(DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7223))))
                                     {
-                                        SolutionOptions.ConnectPlugin(DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7223)), ActivitySettings.ConnectPlugin());
+                                        SolutionOptions.ConnectPlugin(DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7223)), ActivitySettings.ConnectPlugin());
                                     }
                                     // Packages matching string 4517 are expanded one cabinet at a
                                     // time. Those matching 4508 are expanded in a single call. Any
@@ -249,37 +249,37 @@ namespace WindowsHotfixDownloader
                                     // check.
                                     if (QueueSet.ConnectPlugin(PcitureDictionary.ConnectPlugin(str2), ActionCollection.ConnectPlugin(4517)))
                                     {
-                                        ToolStripLabel lbl2 = this.hg;
+                                        ToolStripLabel lbl2 = this.statusLabel;
                                         object[] values = new object[] { ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7236), PluginQueue.ConnectPlugin(str2), ActionCollection.ConnectPlugin(7275)) };
                                         this.Invoke((MethodInvoker) delegate { CommandHelper.ConnectPlugin(lbl2, ConfigSite.ConnectPlugin(values)); });
-                                        SaveOptions(str2, ActionCollection.ConnectPlugin(7300), DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7311)));
-                                        this.ConnectPlugin(DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7320)));
-                                        string[] ProductCabs = ConditionFactory.ConnectPlugin(DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7144)), ActionCollection.ConnectPlugin(7300));
+                                        SaveOptions(str2, ActionCollection.ConnectPlugin(7300), DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7311)));
+                                        this.ConnectPlugin(DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7320)));
+                                        string[] ProductCabs = ConditionFactory.ConnectPlugin(DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7144)), ActionCollection.ConnectPlugin(7300));
                                         // The start index and step are constants. If ProductCabs
                                         // is empty, the body never runs.
                                         for (int j = ServerLoader.ConnectPlugin(2588); j < ProductCabs.Length; j += ServerLoader.ConnectPlugin(2688))
                                         {
                                             string ProductCab = ProductCabs[j];
-                                            ToolStripLabel label3 = this.hg;
-                                            object[] objArray3 = new object[] { ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7353), az, ActionCollection.ConnectPlugin(7144)) };
+                                            ToolStripLabel label3 = this.statusLabel;
+                                            object[] objArray3 = new object[] { ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7353), workFolder, ActionCollection.ConnectPlugin(7144)) };
                                             this.Invoke((MethodInvoker) delegate { CommandHelper.ConnectPlugin(label3, ConfigSite.ConnectPlugin(objArray3)); });
                                             // The numbered folder gets the same exists-or-not
                                             // handling as above, and it gets it once per cabinet
                                             // rather than once per item.
-                                            if (DirectorySite.ConnectPlugin(ResourceLayout.ConnectPlugin(az, ActionCollection.ConnectPlugin(7400), num)))
+                                            if (DirectorySite.ConnectPlugin(ResourceLayout.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7400), num)))
                                             {
-                                                object[] hotfixFolderParts = new object[] { ActionCollection.ConnectPlugin(7151), az, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
+                                                object[] hotfixFolderParts = new object[] { ActionCollection.ConnectPlugin(7151), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
                                                 string HotfixFolder = this.DisableSolution(ConfigSite.ConnectPlugin(hotfixFolderParts));
-                                                object[] tempFolderParts = new object[] { ActionCollection.ConnectPlugin(7185), az, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
+                                                object[] tempFolderParts = new object[] { ActionCollection.ConnectPlugin(7185), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
                                                 string TempFolder = this.DisableSolution(ConfigSite.ConnectPlugin(tempFolderParts));
-                                                SelectionManager.ConnectPlugin(ResourceLayout.ConnectPlugin(az, ActionCollection.ConnectPlugin(7400), num));
+                                                SelectionManager.ConnectPlugin(ResourceLayout.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7400), num));
                                             }
                                             else
                                             {
-                                                SelectionManager.ConnectPlugin(ResourceLayout.ConnectPlugin(az, ActionCollection.ConnectPlugin(7400), num));
+                                                SelectionManager.ConnectPlugin(ResourceLayout.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7400), num));
                                             }
-                                            string expandTool = DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7223));
-                                            object[] expandArgs = new object[] { ActionCollection.ConnectPlugin(4429), ProductCab, ActionCollection.ConnectPlugin(4442), az, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
+                                            string expandTool = DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7223));
+                                            object[] expandArgs = new object[] { ActionCollection.ConnectPlugin(4429), ProductCab, ActionCollection.ConnectPlugin(4442), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
                                             // The expand tool is the helper file written above.
                                             // Its arguments name the cabinet and the numbered
                                             // folder as the target.
@@ -289,43 +289,43 @@ namespace WindowsHotfixDownloader
                                     }
                                     else if (QueueSet.ConnectPlugin(PcitureDictionary.ConnectPlugin(str2), ActionCollection.ConnectPlugin(4508)))
                                     {
-                                        ToolStripLabel label4 = this.hg;
+                                        ToolStripLabel label4 = this.statusLabel;
                                         object[] objArray4 = new object[] { DeploymentAttribute.ConnectPlugin(ActionCollection.ConnectPlugin(7353), PluginQueue.ConnectPlugin(str2)) };
                                         this.Invoke((MethodInvoker) delegate { CommandHelper.ConnectPlugin(label4, ConfigSite.ConnectPlugin(objArray4)); });
-                                        string expandTool = DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7223));
-                                        object[] expandArgs = new object[] { ActionCollection.ConnectPlugin(4429), str2, ActionCollection.ConnectPlugin(4442), az, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
+                                        string expandTool = DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7223));
+                                        object[] expandArgs = new object[] { ActionCollection.ConnectPlugin(4429), str2, ActionCollection.ConnectPlugin(4442), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
                                         this.ConnectPlugin(expandTool, ConfigSite.ConnectPlugin(expandArgs), ServerLoader.ConnectPlugin(2732) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2736));
                                     }
-                                    object[] checkParts = new object[] { az, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(7409) };
+                                    object[] checkParts = new object[] { workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(7409) };
                                     // The install tool only runs if the expected file is present
                                     // in the numbered folder after expansion. If the file is
                                     // absent, the item still counts as done.
                                     if (RegistryTable.ConnectPlugin(ConfigSite.ConnectPlugin(checkParts)))
                                     {
-                                        ToolStripLabel label5 = this.hg;
+                                        ToolStripLabel label5 = this.statusLabel;
                                         object[] objArray5 = new object[] { ActionCollection.ConnectPlugin(7017), num, ActionCollection.ConnectPlugin(0x6b1), num2, ActionCollection.ConnectPlugin(0x2c), ResourceContext.ConnectPlugin(item), ActionCollection.ConnectPlugin(7438) };
                                         this.Invoke((MethodInvoker) delegate { CommandHelper.ConnectPlugin(label5, ConfigSite.ConnectPlugin(objArray5)); });
-                                        string installTool = ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(1035), ay, ActionCollection.ConnectPlugin(7459));
-                                        object[] installArgs = new object[] { ActionCollection.ConnectPlugin(7127), az, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(7484) };
+                                        string installTool = ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(1035), programFolder, ActionCollection.ConnectPlugin(7459));
+                                        object[] installArgs = new object[] { ActionCollection.ConnectPlugin(7127), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(7484) };
                                         this.ConnectPlugin(installTool, ConfigSite.ConnectPlugin(installArgs), ServerLoader.ConnectPlugin(2816) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2820));
                                     }
                                 }
                                 // The folder handling below runs for every item that reached this
                                 // stage, whether or not expansion or install took place, so both
                                 // folders are processed again before the next item.
-                                ToolStripLabel label6 = this.hg;
+                                ToolStripLabel label6 = this.statusLabel;
                                 object[] objArray7 = new object[] { ActionCollection.ConnectPlugin(7551) };
                                 this.Invoke((MethodInvoker) delegate { CommandHelper.ConnectPlugin(label6, ConfigSite.ConnectPlugin(objArray7)); });
-                                if (DirectorySite.ConnectPlugin(DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7144))))
+                                if (DirectorySite.ConnectPlugin(DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7144))))
                                 {
-                                    string HotfixFolder = this.DisableSolution(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7151), az, ActionCollection.ConnectPlugin(7176)));
-                                    string TempFolder = this.DisableSolution(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7185), az, ActionCollection.ConnectPlugin(7176)));
+                                    string HotfixFolder = this.DisableSolution(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7151), workFolder, ActionCollection.ConnectPlugin(7176)));
+                                    string TempFolder = this.DisableSolution(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7185), workFolder, ActionCollection.ConnectPlugin(7176)));
                                 }
-                                if (DirectorySite.ConnectPlugin(ResourceLayout.ConnectPlugin(az, ActionCollection.ConnectPlugin(7400), num)))
+                                if (DirectorySite.ConnectPlugin(ResourceLayout.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7400), num)))
                                 {
-                                    object[] hotfixFolderParts = new object[] { ActionCollection.ConnectPlugin(7151), az, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
+                                    object[] hotfixFolderParts = new object[] { ActionCollection.ConnectPlugin(7151), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
                                     string str3 = this.DisableSolution(ConfigSite.ConnectPlugin(hotfixFolderParts));
-                                    object[] tempFolderParts = new object[] { ActionCollection.ConnectPlugin(7185), az, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
+                                    object[] tempFolderParts = new object[] { ActionCollection.ConnectPlugin(7185), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
                                     string str4 = this.DisableSolution(ConfigSite.ConnectPlugin(tempFolderParts));
                                 }
                             }
@@ -337,10 +337,10 @@ namespace WindowsHotfixDownloader
                         try
                         {
                             this.Invoke((MethodInvoker) delegate { ConnectionSet.ConnectPlugin(item); });
-                            ColumnHeader header = this.di;
-                            object[] objArray6 = new object[] { ActionCollection.ConnectPlugin(7594), EmulatorCollection.ConnectPlugin(NetworkHelper.ConnectPlugin(this.dh)), ActionCollection.ConnectPlugin(0x6b1), num2 };
+                            ColumnHeader header = this.updateHeader;
+                            object[] objArray6 = new object[] { ActionCollection.ConnectPlugin(7594), EmulatorCollection.ConnectPlugin(NetworkHelper.ConnectPlugin(this.updateList)), ActionCollection.ConnectPlugin(0x6b1), num2 };
                             this.Invoke((MethodInvoker) delegate { DriveConverter.ConnectPlugin(header, ConfigSite.ConnectPlugin(objArray6)); });
-                            ToolStripProgressBar bar = this.hf;
+                            ToolStripProgressBar bar = this.progressBar;
                             this.Invoke((MethodInvoker) delegate { DeviceInfo.ConnectPlugin(bar, MethodDesigner.ConnectPlugin(bar) + ServerLoader.ConnectPlugin(2900)); });
                             // The counter only advances here, after an item's work. A continue
                             // from either catch above skips this block, so for that item neither
@@ -364,13 +364,13 @@ namespace WindowsHotfixDownloader
                 }
                 // The helper files are removed only after every item has been handled and the
                 // enumerator disposed.
-                if (RegistryTable.ConnectPlugin(DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7210))))
+                if (RegistryTable.ConnectPlugin(DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7210))))
                 {
-                    XmlFileSet.ConnectPlugin(DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7210)));
+                    XmlFileSet.ConnectPlugin(DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7210)));
                 }
-                if (RegistryTable.ConnectPlugin(DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7223))))
+                if (RegistryTable.ConnectPlugin(DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7223))))
                 {
-                    XmlFileSet.ConnectPlugin(DeploymentAttribute.ConnectPlugin(az, ActionCollection.ConnectPlugin(7223)));
+                    XmlFileSet.ConnectPlugin(DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7223)));
                 }
             }
         }
@@ -378,27 +378,27 @@ namespace WindowsHotfixDownloader
         /// <summary>
         /// RunWorkerCompleted handler. It restores the controls, shows the item count in the column
         /// header, resets the run fields, and asks the user a question. If the answer matches the
-        /// constant, it launches the follow-up program under ay.
+        /// constant, it launches the follow-up program under programFolder.
         /// </summary>
         private void SaveOptions(object sender, RunWorkerCompletedEventArgs e)
         {
-            CommandHelper.ConnectPlugin(this.hg, ActionCollection.ConnectPlugin(0x11be));
-            DirectoryHelper.ConnectPlugin(this.gc, ServerLoader.ConnectPlugin(2908) != 0);
+            CommandHelper.ConnectPlugin(this.statusLabel, ActionCollection.ConnectPlugin(0x11be));
+            DirectoryHelper.ConnectPlugin(this.installButton, ServerLoader.ConnectPlugin(2908) != 0);
             StubInfo.ConnectPlugin(this, ServerLoader.ConnectPlugin(2912) != 0);
             BitmapDictionary.ConnectPlugin(this, ServerLoader.ConnectPlugin(2916) != 0);
-            AspectEventArgs.ConnectPlugin(this.dh, ServerLoader.ConnectPlugin(2920) != 0);
+            AspectEventArgs.ConnectPlugin(this.updateList, ServerLoader.ConnectPlugin(2920) != 0);
             AspectEventArgs.ConnectPlugin(this.bz, ServerLoader.ConnectPlugin(2924) != 0);
-            DirectoryHelper.ConnectPlugin(this.dx, ServerLoader.ConnectPlugin(2928) != 0);
-            BookmarkSite.ConnectPlugin(this.hf, ServerLoader.ConnectPlugin(2932) != 0);
-            DriveConverter.ConnectPlugin(this.di, DialogResolver.ConnectPlugin(ActionCollection.ConnectPlugin(4179), EmulatorCollection.ConnectPlugin(NetworkHelper.ConnectPlugin(this.dh))));
+            DirectoryHelper.ConnectPlugin(this.downloadButton, ServerLoader.ConnectPlugin(2928) != 0);
+            BookmarkSite.ConnectPlugin(this.progressBar, ServerLoader.ConnectPlugin(2932) != 0);
+            DriveConverter.ConnectPlugin(this.updateHeader, DialogResolver.ConnectPlugin(ActionCollection.ConnectPlugin(4179), EmulatorCollection.ConnectPlugin(NetworkHelper.ConnectPlugin(this.updateList))));
             // With an empty list, the header text set just above is replaced by string 1729.
-            if (EmulatorCollection.ConnectPlugin(NetworkHelper.ConnectPlugin(this.dh)) == 0)
+            if (EmulatorCollection.ConnectPlugin(NetworkHelper.ConnectPlugin(this.updateList)) == 0)
             {
-                DriveConverter.ConnectPlugin(this.di, ActionCollection.ConnectPlugin(1729));
+                DriveConverter.ConnectPlugin(this.updateHeader, ActionCollection.ConnectPlugin(1729));
             }
             string sNoStrLocalFolder = DockingPaneType.ConnectPlugin(DockingPaneType.ConnectPlugin(DialogToken.ConnectPlugin(this), ActionCollection.ConnectPlugin(7633), ""), ActionCollection.ConnectPlugin(4620), "");
             PluginOptions.ConnectPlugin(this, ActionCollection.ConnectPlugin(7678));
-            Config.ConnectPlugin(this.ex);
+            Config.ConnectPlugin(this.timer);
             // These fields go back to constant values so the next run starts from the same state.
             v = ServerLoader.ConnectPlugin(2936);
             this.firstFilter = ServerLoader.ConnectPlugin(2940);
@@ -406,13 +406,13 @@ namespace WindowsHotfixDownloader
             this.categoryDisposed = ServerLoader.ConnectPlugin(2948);
             QueueProvider.ConnectPlugin(this, CommandType.ConnectPlugin());
             DateTime time2 = ToolboxStack.ConnectPlugin();
-            TimeSpan span = VectorConverter.ConnectPlugin(ref time2, this.aa);
+            TimeSpan span = VectorConverter.ConnectPlugin(ref time2, this.startTime);
             string[] messageParts = new string[] { ActionCollection.ConnectPlugin(7729), NetworkSettings.ConnectPlugin(), ActionCollection.ConnectPlugin(7790), sNoStrLocalFolder, NetworkSettings.ConnectPlugin(), ActionCollection.ConnectPlugin(7827) };
             if ((int) ContextProvider.ConnectPlugin(this, NetworkSerializer.ConnectPlugin(messageParts), ActionCollection.ConnectPlugin(7971), (MessageBoxButtons) ServerLoader.ConnectPlugin(2980), (MessageBoxIcon) ServerLoader.ConnectPlugin(2984)) == ServerLoader.ConnectPlugin(2988))
             {
                 try
                 {
-                    this.ConnectPlugin(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(1035), ay, ActionCollection.ConnectPlugin(8006)), ActionCollection.ConnectPlugin(8035), ServerLoader.ConnectPlugin(2992) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2996));
+                    this.ConnectPlugin(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(1035), programFolder, ActionCollection.ConnectPlugin(8006)), ActionCollection.ConnectPlugin(8035), ServerLoader.ConnectPlugin(2992) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2996));
                 }
                 catch (Exception exception)
                 {
@@ -431,29 +431,29 @@ namespace WindowsHotfixDownloader
         {
             StubInfo.ConnectPlugin(this, ServerLoader.ConnectPlugin(3000) != 0);
             BitmapDictionary.ConnectPlugin(this, ServerLoader.ConnectPlugin(3004) != 0);
-            DirectoryHelper.ConnectPlugin(this.hd, ServerLoader.ConnectPlugin(3008) != 0);
-            CommandHelper.ConnectPlugin(this.dx, ActionCollection.ConnectPlugin(8109));
+            DirectoryHelper.ConnectPlugin(this.resetButton, ServerLoader.ConnectPlugin(3008) != 0);
+            CommandHelper.ConnectPlugin(this.downloadButton, ActionCollection.ConnectPlugin(8109));
             this.ac = ServerLoader.ConnectPlugin(3012) != 0;
             this.ad = ServerLoader.ConnectPlugin(3016) != 0;
             CommandHelper.ConnectPlugin(this.fo, ActionCollection.ConnectPlugin(0x8d0));
-            BookmarkSite.ConnectPlugin(this.hf, ServerLoader.ConnectPlugin(3020) != 0);
-            DeviceInfo.ConnectPlugin(this.hf, ServerLoader.ConnectPlugin(3024));
-            CommandHelper.ConnectPlugin(this.hg, ActionCollection.ConnectPlugin(0x8f3));
+            BookmarkSite.ConnectPlugin(this.progressBar, ServerLoader.ConnectPlugin(3020) != 0);
+            DeviceInfo.ConnectPlugin(this.progressBar, ServerLoader.ConnectPlugin(3024));
+            CommandHelper.ConnectPlugin(this.statusLabel, ActionCollection.ConnectPlugin(0x8f3));
             AspectEventArgs.ConnectPlugin(this.dw, ServerLoader.ConnectPlugin(3028) != 0);
             SelectionLayout.ConnectPlugin(this.he, ServerLoader.ConnectPlugin(3032) != 0);
             SelectionLayout.ConnectPlugin(this.fa, ServerLoader.ConnectPlugin(3036) != 0);
             SelectionLayout.ConnectPlugin(this.fq, ServerLoader.ConnectPlugin(3040) != 0);
             ControlLoader.ConnectPlugin(NetworkHelper.ConnectPlugin(this.ef));
             ControlLoader.ConnectPlugin(NetworkHelper.ConnectPlugin(this.dc));
-            ControlLoader.ConnectPlugin(NetworkHelper.ConnectPlugin(this.dh));
-            ControlLoader.ConnectPlugin(NetworkHelper.ConnectPlugin(this.ca));
+            ControlLoader.ConnectPlugin(NetworkHelper.ConnectPlugin(this.updateList));
+            ControlLoader.ConnectPlugin(NetworkHelper.ConnectPlugin(this.hotfixList));
             BookmarkSite.ConnectPlugin(this.ec, ServerLoader.ConnectPlugin(3044) != 0);
             DirectoryHelper.ConnectPlugin(this.ec, ServerLoader.ConnectPlugin(3048) != 0);
             SelectionLayout.ConnectPlugin(this.ef, ServerLoader.ConnectPlugin(3052) != 0);
-            SelectionLayout.ConnectPlugin(this.dh, ServerLoader.ConnectPlugin(3056) != 0);
+            SelectionLayout.ConnectPlugin(this.updateList, ServerLoader.ConnectPlugin(3056) != 0);
             SelectionLayout.ConnectPlugin(this.dc, ServerLoader.ConnectPlugin(3060) != 0);
-            DriveConverter.ConnectPlugin(this.cm, ActionCollection.ConnectPlugin(1729));
-            SelectionLayout.ConnectPlugin(this.ca, ServerLoader.ConnectPlugin(3064) != 0);
+            DriveConverter.ConnectPlugin(this.hotfixHeader, ActionCollection.ConnectPlugin(1729));
+            SelectionLayout.ConnectPlugin(this.hotfixList, ServerLoader.ConnectPlugin(3064) != 0);
             SelectionLayout.ConnectPlugin(this.ek, ServerLoader.ConnectPlugin(3068) != 0);
             SelectionLayout.ConnectPlugin(this.gw, ServerLoader.ConnectPlugin(3072) != 0);
             SelectionLayout.ConnectPlugin(this.eq, ServerLoader.ConnectPlugin(3076) != 0);
