@@ -126,13 +126,13 @@ namespace WindowsHotfixDownloader
             }
             FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true };
             buttons.Controls.AddRange(new Control[] { this.bz, this.dw, this.he, this.fa, this.fq, this.gw });
-            this.selectButton.Click += this.ResolveNode;
-            this.resetButton.Click += this.EnableIcon;
+            this.selectButton.Click += this.ToggleSelection;
+            this.resetButton.Click += this.ResetForm;
             this.installButton.Click += (sender, e) => this.installWorker.RunWorkerAsync();
             this.downloadButton.Click += this.BeginDownload;
-            this.listingWorker.DoWork += this.ConnectPlugin;
-            this.installWorker.DoWork += this.FreeStream;
-            this.installWorker.RunWorkerCompleted += this.SaveOptions;
+            this.listingWorker.DoWork += this.ListHotfixes;
+            this.installWorker.DoWork += this.InstallHotfixes;
+            this.installWorker.RunWorkerCompleted += this.InstallCompleted;
             this.Load += this.BeginListing;
             this.ClientSize = new Size(900, 600);
             this.Controls.AddRange(new Control[] { lists, buttons, this.toolStrip, this.statusStrip });
@@ -153,7 +153,7 @@ namespace WindowsHotfixDownloader
         /// Search completed: the updates found fill updateList and are kept in updates. Each of the update
         /// callbacks arrives on another thread and hands its work to the form's thread.
         /// </summary>
-        internal void ConnectPlugin(ActivatorInfo form)
+        internal void SearchCompleted(ActivatorInfo form)
         {
             this.BeginInvoke((MethodInvoker)delegate
             {
@@ -191,7 +191,7 @@ namespace WindowsHotfixDownloader
         /// <summary>
         /// Progress on the update at index: the bar shows how many are under way.
         /// </summary>
-        internal void DisableSolution(int index)
+        internal void ShowProgress(int index)
         {
             this.BeginInvoke((MethodInvoker)delegate { this.progressBar.Value = Math.Min(index + 1, this.progressBar.Maximum); });
         }
@@ -199,7 +199,7 @@ namespace WindowsHotfixDownloader
         /// <summary>
         /// Download completed: installation of the same updates begins.
         /// </summary>
-        internal void AttachGroup()
+        internal void DownloadCompleted()
         {
             this.BeginInvoke((MethodInvoker)delegate
             {
@@ -213,7 +213,7 @@ namespace WindowsHotfixDownloader
         /// <summary>
         /// Installation completed: the list shows each update's state and the form is usable again.
         /// </summary>
-        internal void EnableIcon()
+        internal void InstallationCompleted()
         {
             this.BeginInvoke((MethodInvoker)delegate
             {
@@ -227,7 +227,7 @@ namespace WindowsHotfixDownloader
         /// <summary>
         /// The text of the listing at a, a path or an address.
         /// </summary>
-        private string TestBitmap(string a)
+        private string ReadListing(string a)
         {
             using (WebClient client = new WebClient())
             {
@@ -238,7 +238,7 @@ namespace WindowsHotfixDownloader
         /// <summary>
         /// Extracts the entries of the archive whose names match pattern into folder.
         /// </summary>
-        private void SaveOptions(string archive, string pattern, string folder)
+        private void ExtractMatching(string archive, string pattern, string folder)
         {
             using (ZipArchive zip = ZipFile.OpenRead(archive))
             {
@@ -255,7 +255,7 @@ namespace WindowsHotfixDownloader
         /// <summary>
         /// Sets the working folder workFolder, under which each item gets its numbered folder.
         /// </summary>
-        private void ConnectPlugin(string folder, string name)
+        private void SetWorkFolder(string folder, string name)
         {
             this.workFolder = Path.Combine(folder, name);
         }
@@ -263,7 +263,7 @@ namespace WindowsHotfixDownloader
         /// <summary>
         /// Removes a file that has been used up.
         /// </summary>
-        private void ConnectPlugin(string path)
+        private void DeleteFile(string path)
         {
             File.Delete(path);
         }
@@ -271,7 +271,7 @@ namespace WindowsHotfixDownloader
         /// <summary>
         /// Empties a working folder by removing it; the caller then creates it again.
         /// </summary>
-        private string DisableSolution(string folder)
+        private string EmptyFolder(string folder)
         {
             if (Directory.Exists(folder))
             {

@@ -17,7 +17,7 @@ namespace WindowsHotfixDownloader
         /// branch tests for. Any exception ends the handler silently, and items already changed
         /// stay changed.
         /// </summary>
-        private void ResolveNode(object sender, EventArgs e)
+        private void ToggleSelection(object sender, EventArgs e)
         {
             try
             {
@@ -83,7 +83,7 @@ namespace WindowsHotfixDownloader
         /// chosen by this.priorityBox, and waits if asked. Any exception is shown in a message box and never
         /// rethrown, so callers carry on with their next step.
         /// </summary>
-        public void ConnectPlugin(string FileName, string Arguments, bool WaitUntilComplete, ProcessWindowStyle WindowStyle)
+        public void RunProgram(string FileName, string Arguments, bool WaitUntilComplete, ProcessWindowStyle WindowStyle)
         {
             try
             {
@@ -158,9 +158,9 @@ namespace WindowsHotfixDownloader
         /// the UI thread, and hands each change to the controls to the form's thread with Invoke.
         /// Items are processed strictly one at a time, in enumeration order.
         /// </summary>
-        private void FreeStream(object sender, DoWorkEventArgs e)
+        private void InstallHotfixes(object sender, DoWorkEventArgs e)
         {
-            this.ConnectPlugin(PaneProvider.ConnectPlugin(), ActionCollection.ConnectPlugin(3046));
+            this.SetWorkFolder(PaneProvider.ConnectPlugin(), ActionCollection.ConnectPlugin(3046));
             // The non-short-circuit | evaluates both checks on this.installWorker every time. The install
             // pass is skipped only when neither check matches its constant.
             if (((StoreType.ConnectPlugin(this.installWorker) ? 1 : 0) == ServerLoader.ConnectPlugin(2520)) | ((DockingPaneManager.ConnectPlugin(this.installWorker) ? 1 : 0) == ServerLoader.ConnectPlugin(2524)))
@@ -201,11 +201,11 @@ namespace WindowsHotfixDownloader
                                 // prefix put before str2.
                                 if (!QueueSet.ConnectPlugin(PcitureDictionary.ConnectPlugin(str2), ActionCollection.ConnectPlugin(4508)))
                                 {
-                                    this.ConnectPlugin(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(1035), programFolder, ActionCollection.ConnectPlugin(7042)), ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(1035), str2, ActionCollection.ConnectPlugin(7063)), ServerLoader.ConnectPlugin(2564) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2568));
+                                    this.RunProgram(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(1035), programFolder, ActionCollection.ConnectPlugin(7042)), ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(1035), str2, ActionCollection.ConnectPlugin(7063)), ServerLoader.ConnectPlugin(2564) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2568));
                                 }
                                 else
                                 {
-                                    this.ConnectPlugin(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(1035), programFolder, ActionCollection.ConnectPlugin(7102)), ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7127), str2, ActionCollection.ConnectPlugin(7063)), ServerLoader.ConnectPlugin(2572) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2576));
+                                    this.RunProgram(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(1035), programFolder, ActionCollection.ConnectPlugin(7102)), ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7127), str2, ActionCollection.ConnectPlugin(7063)), ServerLoader.ConnectPlugin(2572) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2576));
                                 }
                             }
                             catch
@@ -221,11 +221,11 @@ namespace WindowsHotfixDownloader
                                 {
                                     // Both branches end with the same call on the folder. When the
                                     // folder already exists, its two prefixed forms first go
-                                    // through DisableSolution.
+                                    // through EmptyFolder.
                                     if (DirectorySite.ConnectPlugin(DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7144))))
                                     {
-                                        string TempFolder = this.DisableSolution(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7151), workFolder, ActionCollection.ConnectPlugin(7176)));
-                                        string HotfixFiles = this.DisableSolution(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7185), workFolder, ActionCollection.ConnectPlugin(7176)));
+                                        string TempFolder = this.EmptyFolder(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7151), workFolder, ActionCollection.ConnectPlugin(7176)));
+                                        string HotfixFiles = this.EmptyFolder(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7185), workFolder, ActionCollection.ConnectPlugin(7176)));
                                         SelectionManager.ConnectPlugin(DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7144)));
                                     }
                                     else
@@ -252,8 +252,8 @@ namespace WindowsHotfixDownloader
                                         ToolStripLabel lbl2 = this.statusLabel;
                                         object[] values = new object[] { ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7236), PluginQueue.ConnectPlugin(str2), ActionCollection.ConnectPlugin(7275)) };
                                         this.Invoke((MethodInvoker) delegate { CommandHelper.ConnectPlugin(lbl2, ConfigSite.ConnectPlugin(values)); });
-                                        SaveOptions(str2, ActionCollection.ConnectPlugin(7300), DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7311)));
-                                        this.ConnectPlugin(DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7320)));
+                                        ExtractMatching(str2, ActionCollection.ConnectPlugin(7300), DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7311)));
+                                        this.DeleteFile(DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7320)));
                                         string[] ProductCabs = ConditionFactory.ConnectPlugin(DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7144)), ActionCollection.ConnectPlugin(7300));
                                         // The start index and step are constants. If ProductCabs
                                         // is empty, the body never runs.
@@ -269,9 +269,9 @@ namespace WindowsHotfixDownloader
                                             if (DirectorySite.ConnectPlugin(ResourceLayout.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7400), num)))
                                             {
                                                 object[] hotfixFolderParts = new object[] { ActionCollection.ConnectPlugin(7151), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
-                                                string HotfixFolder = this.DisableSolution(ConfigSite.ConnectPlugin(hotfixFolderParts));
+                                                string HotfixFolder = this.EmptyFolder(ConfigSite.ConnectPlugin(hotfixFolderParts));
                                                 object[] tempFolderParts = new object[] { ActionCollection.ConnectPlugin(7185), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
-                                                string TempFolder = this.DisableSolution(ConfigSite.ConnectPlugin(tempFolderParts));
+                                                string TempFolder = this.EmptyFolder(ConfigSite.ConnectPlugin(tempFolderParts));
                                                 SelectionManager.ConnectPlugin(ResourceLayout.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7400), num));
                                             }
                                             else
@@ -283,8 +283,8 @@ namespace WindowsHotfixDownloader
                                             // The expand tool is the helper file written above.
                                             // Its arguments name the cabinet and the numbered
                                             // folder as the target.
-                                            this.ConnectPlugin(expandTool, ConfigSite.ConnectPlugin(expandArgs), ServerLoader.ConnectPlugin(2680) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2684));
-                                            this.ConnectPlugin(ProductCab);
+                                            this.RunProgram(expandTool, ConfigSite.ConnectPlugin(expandArgs), ServerLoader.ConnectPlugin(2680) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2684));
+                                            this.DeleteFile(ProductCab);
                                         }
                                     }
                                     else if (QueueSet.ConnectPlugin(PcitureDictionary.ConnectPlugin(str2), ActionCollection.ConnectPlugin(4508)))
@@ -294,7 +294,7 @@ namespace WindowsHotfixDownloader
                                         this.Invoke((MethodInvoker) delegate { CommandHelper.ConnectPlugin(label4, ConfigSite.ConnectPlugin(objArray4)); });
                                         string expandTool = DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7223));
                                         object[] expandArgs = new object[] { ActionCollection.ConnectPlugin(4429), str2, ActionCollection.ConnectPlugin(4442), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
-                                        this.ConnectPlugin(expandTool, ConfigSite.ConnectPlugin(expandArgs), ServerLoader.ConnectPlugin(2732) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2736));
+                                        this.RunProgram(expandTool, ConfigSite.ConnectPlugin(expandArgs), ServerLoader.ConnectPlugin(2732) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2736));
                                     }
                                     object[] checkParts = new object[] { workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(7409) };
                                     // The install tool only runs if the expected file is present
@@ -307,7 +307,7 @@ namespace WindowsHotfixDownloader
                                         this.Invoke((MethodInvoker) delegate { CommandHelper.ConnectPlugin(label5, ConfigSite.ConnectPlugin(objArray5)); });
                                         string installTool = ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(1035), programFolder, ActionCollection.ConnectPlugin(7459));
                                         object[] installArgs = new object[] { ActionCollection.ConnectPlugin(7127), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(7484) };
-                                        this.ConnectPlugin(installTool, ConfigSite.ConnectPlugin(installArgs), ServerLoader.ConnectPlugin(2816) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2820));
+                                        this.RunProgram(installTool, ConfigSite.ConnectPlugin(installArgs), ServerLoader.ConnectPlugin(2816) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2820));
                                     }
                                 }
                                 // The folder handling below runs for every item that reached this
@@ -318,15 +318,15 @@ namespace WindowsHotfixDownloader
                                 this.Invoke((MethodInvoker) delegate { CommandHelper.ConnectPlugin(label6, ConfigSite.ConnectPlugin(objArray7)); });
                                 if (DirectorySite.ConnectPlugin(DeploymentAttribute.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7144))))
                                 {
-                                    string HotfixFolder = this.DisableSolution(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7151), workFolder, ActionCollection.ConnectPlugin(7176)));
-                                    string TempFolder = this.DisableSolution(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7185), workFolder, ActionCollection.ConnectPlugin(7176)));
+                                    string HotfixFolder = this.EmptyFolder(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7151), workFolder, ActionCollection.ConnectPlugin(7176)));
+                                    string TempFolder = this.EmptyFolder(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(7185), workFolder, ActionCollection.ConnectPlugin(7176)));
                                 }
                                 if (DirectorySite.ConnectPlugin(ResourceLayout.ConnectPlugin(workFolder, ActionCollection.ConnectPlugin(7400), num)))
                                 {
                                     object[] hotfixFolderParts = new object[] { ActionCollection.ConnectPlugin(7151), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
-                                    string str3 = this.DisableSolution(ConfigSite.ConnectPlugin(hotfixFolderParts));
+                                    string str3 = this.EmptyFolder(ConfigSite.ConnectPlugin(hotfixFolderParts));
                                     object[] tempFolderParts = new object[] { ActionCollection.ConnectPlugin(7185), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
-                                    string str4 = this.DisableSolution(ConfigSite.ConnectPlugin(tempFolderParts));
+                                    string str4 = this.EmptyFolder(ConfigSite.ConnectPlugin(tempFolderParts));
                                 }
                             }
                             catch
@@ -380,7 +380,7 @@ namespace WindowsHotfixDownloader
         /// header, resets the run fields, and asks the user a question. If the answer matches the
         /// constant, it launches the follow-up program under programFolder.
         /// </summary>
-        private void SaveOptions(object sender, RunWorkerCompletedEventArgs e)
+        private void InstallCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             CommandHelper.ConnectPlugin(this.statusLabel, ActionCollection.ConnectPlugin(0x11be));
             DirectoryHelper.ConnectPlugin(this.installButton, ServerLoader.ConnectPlugin(2908) != 0);
@@ -412,7 +412,7 @@ namespace WindowsHotfixDownloader
             {
                 try
                 {
-                    this.ConnectPlugin(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(1035), programFolder, ActionCollection.ConnectPlugin(8006)), ActionCollection.ConnectPlugin(8035), ServerLoader.ConnectPlugin(2992) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2996));
+                    this.RunProgram(ProcessTable.ConnectPlugin(ActionCollection.ConnectPlugin(1035), programFolder, ActionCollection.ConnectPlugin(8006)), ActionCollection.ConnectPlugin(8035), ServerLoader.ConnectPlugin(2992) != 0, (ProcessWindowStyle) ServerLoader.ConnectPlugin(2996));
                 }
                 catch (Exception exception)
                 {
@@ -427,7 +427,7 @@ namespace WindowsHotfixDownloader
         /// Returns the form to its starting state before a run. Controls, progress bar, status
         /// labels and the item collections are reset in a fixed order.
         /// </summary>
-        private void EnableIcon(object sender, EventArgs e)
+        private void ResetForm(object sender, EventArgs e)
         {
             StubInfo.ConnectPlugin(this, ServerLoader.ConnectPlugin(3000) != 0);
             BitmapDictionary.ConnectPlugin(this, ServerLoader.ConnectPlugin(3004) != 0);

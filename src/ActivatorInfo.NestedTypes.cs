@@ -110,7 +110,7 @@ namespace WindowsHotfixDownloader
 
             public void Invoke(ISearchJob job, ISearchCompletedCallbackArgs args)
             {
-                owner.ConnectPlugin(owner);
+                owner.SearchCompleted(owner);
             }
         }
 
@@ -163,7 +163,7 @@ namespace WindowsHotfixDownloader
                 array[ServerLoader.ReadInt32(10312)] = ActionCollection.GetString(31650);
                 activatorInfo.SetStatusText(string.Concat(array));
                 // The index of the update being worked on is passed on for each progress report.
-                owner.DisableSolution(args.Progress.CurrentUpdateIndex);
+                owner.ShowProgress(args.Progress.CurrentUpdateIndex);
             }
         }
 
@@ -178,7 +178,7 @@ namespace WindowsHotfixDownloader
 
             public void Invoke(IDownloadJob job, IDownloadCompletedCallbackArgs args)
             {
-                owner.AttachGroup();
+                owner.DownloadCompleted();
             }
         }
 
@@ -219,7 +219,7 @@ namespace WindowsHotfixDownloader
                 array[ServerLoader.ReadInt32(10344)] = args.Progress.CurrentUpdateIndex;
                 array[ServerLoader.ReadInt32(10348)] = ActionCollection.GetString(31701);
                 activatorInfo.SetStatusText(string.Concat(array));
-                owner.DisableSolution(args.Progress.CurrentUpdateIndex);
+                owner.ShowProgress(args.Progress.CurrentUpdateIndex);
             }
         }
 
@@ -234,7 +234,7 @@ namespace WindowsHotfixDownloader
 
             public void Invoke(IInstallationJob job, IInstallationCompletedCallbackArgs args)
             {
-                owner.EnableIcon();
+                owner.InstallationCompleted();
             }
         }
 

@@ -15,7 +15,7 @@ namespace WindowsHotfixDownloader
         /// </summary>
         private void WalkListing(string a)
         {
-            string listing = TestBitmap(a);
+            string listing = ReadListing(a);
             // Nothing is parsed or added while j is set, and the listing is still fetched first.
             if (!j)
             {
@@ -339,7 +339,7 @@ namespace WindowsHotfixDownloader
         /// Formats a double into a number plus a fixed suffix, picked by range. On any exception it
         /// returns one fixed text instead of throwing.
         /// </summary>
-        public static string ConnectPlugin(double a)
+        public static string FormatSize(double a)
         {
             try
             {
@@ -391,7 +391,7 @@ namespace WindowsHotfixDownloader
         /// Because every exception is caught here, a BackgroundWorker running this would report no
         /// error when it completes.
         /// </summary>
-        private void ConnectPlugin(object sender, DoWorkEventArgs e)
+        private void ListHotfixes(object sender, DoWorkEventArgs e)
         {
             try
             {
@@ -411,7 +411,7 @@ namespace WindowsHotfixDownloader
         /// caller. The tests run in order and the first one that holds picks the divisor and
         /// suffix.
         /// </summary>
-        public static string ConnectPlugin(long a)
+        public static string FormatSize(long a)
         {
             if (a < ServerLoader.ConnectPlugin(788))
             {
@@ -461,7 +461,7 @@ namespace WindowsHotfixDownloader
         /// group, adds it, and then assigns a. Exceptions are swallowed, which leaves a without a
         /// group.
         /// </summary>
-        private void ConnectPlugin(System.Windows.Forms.ListViewItem a)
+        private void AssignGroup(System.Windows.Forms.ListViewItem a)
         {
             try
             {

@@ -279,7 +279,7 @@ namespace WindowsHotfixDownloader.Tests
                 // Off the form's thread, as the worker runs it, with cross-thread access refused.
                 Control.CheckForIllegalCrossThreadCalls = true;
                 Exception error = null;
-                System.Threading.Thread worker = new System.Threading.Thread(() => { try { Call(form, "FreeStream", null, null); } catch (Exception e) { error = e; } });
+                System.Threading.Thread worker = new System.Threading.Thread(() => { try { Call(form, "InstallHotfixes", null, null); } catch (Exception e) { error = e; } });
                 worker.Start();
                 Pump(() => !worker.IsAlive);
                 Control.CheckForIllegalCrossThreadCalls = false;
@@ -295,7 +295,7 @@ namespace WindowsHotfixDownloader.Tests
             File.WriteAllText(listing, "<a href=\"x\">x</a>");
             using (ActivatorInfo form = OpenForm(UpdateFolder()))
             {
-                Check((string)Call(form, "TestBitmap", listing) == "<a href=\"x\">x</a>", "the listing's text");
+                Check((string)Call(form, "ReadListing", listing) == "<a href=\"x\">x</a>", "the listing's text");
                 SetLookup(664, 1);
                 Call(form, "WalkListing", listing);
                 Check(Field<ListView>(form, "hotfixList").Items.Count == 0, "blank texts to add no row");
