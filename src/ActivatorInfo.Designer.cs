@@ -115,7 +115,7 @@ namespace WindowsHotfixDownloader
             this.hotfixList.Columns.Add(this.hotfixHeader);
             this.hotfixList.Groups.AddRange(new ListViewGroup[] { new ListViewGroup(string.Empty), new ListViewGroup(string.Empty) });
             this.hotfixList.ListViewItemSorter = new AspectToken();
-            new LineConverter(this.hotfixList).FreeStream(new DeviceLayout(6));
+            new LineConverter(this.hotfixList).AddColumn(new DeviceLayout(6));
             TabControl lists = new TabControl { Dock = DockStyle.Fill };
             foreach (ListView list in new ListView[] { this.updateList, this.hotfixList, this.dc, this.ef, this.ek, this.eq })
             {

@@ -274,11 +274,11 @@ namespace WindowsHotfixDownloader
                 ListView = view;
                 ListView.OwnerDraw = ServerLoader.ReadInt32(10372) != 0;
 
-                ListView.DrawItem += PaneMethod;
-                ListView.DrawSubItem += TreeMethod;
-                ListView.DrawColumnHeader += ViewMethod;
-                ListView.MouseMove += LineMethod;
-                ListView.MouseDown += IconMethod;
+                ListView.DrawItem += OnDrawItem;
+                ListView.DrawSubItem += OnDrawSubItem;
+                ListView.DrawColumnHeader += OnDrawColumnHeader;
+                ListView.MouseMove += OnMouseMove;
+                ListView.MouseDown += OnMouseDown;
                 // This font is owned by this object and released in Dispose. The Font constructor
                 // throws if the reduced size is not positive.
                 Font = new Font(ListView.Font.FontFamily, ListView.Font.Size - ServerLoader.ReadSingle(10376));
@@ -308,14 +308,14 @@ namespace WindowsHotfixDownloader
                 }
             }
 
-            protected void IconMethod(object sender, MouseEventArgs e)
+            protected void OnMouseDown(object sender, MouseEventArgs e)
             {
                 ListViewItem listViewItem;
                 ListViewItem.ListViewSubItem listViewSubItem;
-                PackageConverter packageConverter = FreeStream(e.X, e.Y, out listViewItem, out listViewSubItem);
+                PackageConverter packageConverter = GetColumnAt(e.X, e.Y, out listViewItem, out listViewSubItem);
                 if (packageConverter != null)
                 {
-                    packageConverter.TestBitmap(e, listViewItem, listViewSubItem);
+                    packageConverter.OnClick(e, listViewItem, listViewSubItem);
                 }
             }
 
@@ -324,7 +324,7 @@ namespace WindowsHotfixDownloader
             /// get its column index. The row is still returned through item when no cell or no
             /// column object matches, which is what lets the caller repaint the row.
             /// </summary>
-            public PackageConverter FreeStream(int x, int y, out ListViewItem item, out ListViewItem.ListViewSubItem subItem)
+            public PackageConverter GetColumnAt(int x, int y, out ListViewItem item, out ListViewItem.ListViewSubItem subItem)
             {
                 subItem = null;
                 item = ListView.GetItemAt(x, y);
@@ -346,7 +346,7 @@ namespace WindowsHotfixDownloader
                 {
                     if (item.SubItems[num] == subItem)
                     {
-                        return FreeStream(num);
+                        return GetColumn(num);
                     }
                     num += ServerLoader.ReadInt32(10356);
                 }
@@ -359,14 +359,14 @@ namespace WindowsHotfixDownloader
             /// Anywhere else on a row the whole row is repainted, so a button that was hot returns
             /// to normal.
             /// </summary>
-            protected void LineMethod(object sender, MouseEventArgs e)
+            protected void OnMouseMove(object sender, MouseEventArgs e)
             {
                 ListViewItem listViewItem;
                 ListViewItem.ListViewSubItem listViewSubItem;
-                PackageConverter packageConverter = FreeStream(e.X, e.Y, out listViewItem, out listViewSubItem);
+                PackageConverter packageConverter = GetColumnAt(e.X, e.Y, out listViewItem, out listViewSubItem);
                 if (packageConverter != null)
                 {
-                    packageConverter.SaveOptions(listViewItem, listViewSubItem);
+                    packageConverter.OnMouseMove(listViewItem, listViewSubItem);
                 }
                 else if (listViewItem != null)
                 {
@@ -374,7 +374,7 @@ namespace WindowsHotfixDownloader
                 }
             }
 
-            protected void ViewMethod(object sender, DrawListViewColumnHeaderEventArgs e)
+            protected void OnDrawColumnHeader(object sender, DrawListViewColumnHeaderEventArgs e)
             {
                 e.DrawDefault = ServerLoader.ReadInt32(10360) != 0;
             }
@@ -383,22 +383,22 @@ namespace WindowsHotfixDownloader
             /// Columns with no registered column object fall back to default drawing, depending on
             /// the stored flag.
             /// </summary>
-            protected void TreeMethod(object sender, DrawListViewSubItemEventArgs e)
+            protected void OnDrawSubItem(object sender, DrawListViewSubItemEventArgs e)
             {
-                PackageConverter packageConverter = FreeStream(e.ColumnIndex);
+                PackageConverter packageConverter = GetColumn(e.ColumnIndex);
                 if (packageConverter == null)
                 {
                     e.DrawDefault = ServerLoader.ReadInt32(10364) != 0;
                     return;
                 }
 
-                packageConverter.DisableSolution(e);
+                packageConverter.DrawSubItem(e);
             }
 
             /// <summary>
             /// Item-level painting does nothing here; cells are painted by the sub-item handler.
             /// </summary>
-            protected void PaneMethod(object sender, DrawListViewItemEventArgs e)
+            protected void OnDrawItem(object sender, DrawListViewItemEventArgs e)
             {
             }
 
@@ -406,7 +406,7 @@ namespace WindowsHotfixDownloader
             /// A later column object for the same column index replaces the earlier one in the map.
             /// The earlier one keeps its extender and its event subscriptions.
             /// </summary>
-            public void FreeStream(PackageConverter packageConverter)
+            public void AddColumn(PackageConverter packageConverter)
             {
                 if (packageConverter == null)
                 {
@@ -419,7 +419,7 @@ namespace WindowsHotfixDownloader
                 columns[packageConverter.ColumnIndex] = packageConverter;
             }
 
-            public PackageConverter FreeStream(int column)
+            public PackageConverter GetColumn(int column)
             {
                 PackageConverter result;
                 if (!columns.TryGetValue(column, out result))
@@ -430,7 +430,7 @@ namespace WindowsHotfixDownloader
                 return result;
             }
 
-            public IEnumerable<PackageConverter> get_FreeStream()
+            public IEnumerable<PackageConverter> GetColumns()
             {
                 return columns.Values;
             }
@@ -452,7 +452,7 @@ namespace WindowsHotfixDownloader
             private LineConverter extender;
             private int columnIndex;
 
-            public abstract void DisableSolution(DrawListViewSubItemEventArgs e);
+            public abstract void DrawSubItem(DrawListViewSubItemEventArgs e);
 
             /// <summary>
             /// Column indexes below a stored minimum are rejected before anything is assigned.
@@ -467,7 +467,7 @@ namespace WindowsHotfixDownloader
                 ColumnIndex = column;
             }
 
-            public event EventHandler<DatabaseType> FreeStream
+            public event EventHandler<DatabaseType> Click
             {
                 add
                 {
@@ -540,7 +540,7 @@ namespace WindowsHotfixDownloader
                 }
             }
 
-            public ListView get_FreeStream()
+            public ListView GetListView()
             {
                 if (Extender != null)
                 {
@@ -550,7 +550,7 @@ namespace WindowsHotfixDownloader
                 return null;
             }
 
-            public virtual void TestBitmap(MouseEventArgs e, ListViewItem item, ListViewItem.ListViewSubItem subItem)
+            public virtual void OnClick(MouseEventArgs e, ListViewItem item, ListViewItem.ListViewSubItem subItem)
             {
                 if (clickHandler != null)
                 {
@@ -558,7 +558,7 @@ namespace WindowsHotfixDownloader
                 }
             }
 
-            public virtual void SaveOptions(ListViewItem item, ListViewItem.ListViewSubItem subItem)
+            public virtual void OnMouseMove(ListViewItem item, ListViewItem.ListViewSubItem subItem)
             {
                 if (Extender != null)
                 {
@@ -654,8 +654,8 @@ namespace WindowsHotfixDownloader
                     base.Extender = value;
                     if (base.Extender != null)
                     {
-                        ListView listView = base.get_FreeStream();
-                        listView.ColumnWidthChanging += PaneMethod;
+                        ListView listView = base.GetListView();
+                        listView.ColumnWidthChanging += OnColumnWidthChanging;
                     }
                 }
             }
@@ -664,22 +664,22 @@ namespace WindowsHotfixDownloader
             /// For this column the resize is cancelled and the width is kept at its current value,
             /// so dragging the header cannot change it.
             /// </summary>
-            protected void PaneMethod(object sender, ColumnWidthChangingEventArgs e)
+            protected void OnColumnWidthChanging(object sender, ColumnWidthChangingEventArgs e)
             {
                 if (e.ColumnIndex == base.ColumnIndex)
                 {
                     e.Cancel = ServerLoader.ReadInt32(10384) != 0;
-                    e.NewWidth = base.get_FreeStream().Columns[e.ColumnIndex].Width;
+                    e.NewWidth = base.GetListView().Columns[e.ColumnIndex].Width;
                 }
             }
 
-            public override void DisableSolution(DrawListViewSubItemEventArgs e)
+            public override void DrawSubItem(DrawListViewSubItemEventArgs e)
             {
                 // A cell that was drawn hot is repainted when a different cell is drawn, so its
                 // button goes back to the normal look once the pointer has left.
                 if (hotBounds != Rectangle.Empty && hotBounds != e.Bounds)
                 {
-                    base.get_FreeStream().Invalidate(hotBounds);
+                    base.GetListView().Invalidate(hotBounds);
                     hotBounds = Rectangle.Empty;
                 }
                 // Empty cells get no button unless DrawIfEmpty is set. DrawDefault stays false, so
@@ -691,7 +691,7 @@ namespace WindowsHotfixDownloader
                 // The pointer position is read now rather than taken from a mouse event, because
                 // painting happens outside mouse handling.
                 Point point = e.Item.ListView.PointToClient(Control.MousePosition);
-                if (base.get_FreeStream().GetItemAt(point.X, point.Y) == e.Item && e.Item.GetSubItemAt(point.X, point.Y) == e.SubItem)
+                if (base.GetListView().GetItemAt(point.X, point.Y) == e.Item && e.Item.GetSubItemAt(point.X, point.Y) == e.SubItem)
                 {
                     ButtonRenderer.DrawButton(e.Graphics, e.Bounds, e.SubItem.Text, Font, ServerLoader.ReadInt32(10388) != 0, (PushButtonState)ServerLoader.ReadInt32(10392));
                     // Remembering the hot cell lets a later paint of another cell clear it.
