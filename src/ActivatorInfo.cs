@@ -19,7 +19,7 @@ namespace WindowsHotfixDownloader
             // Nothing is parsed or added while j is set, and the listing is still fetched first.
             if (!j)
             {
-                string[] lines = DeviceProvider.ConnectPlugin(listing, ActionCollection.ConnectPlugin(906), (RegexOptions)ServerLoader.ConnectPlugin(316));
+                string[] lines = Regex.Split(listing, ActionCollection.ConnectPlugin(906), (RegexOptions)ServerLoader.ConnectPlugin(316));
                 // Start index and step both come from lookups, so lines before the start index are
                 // never read, and changing the step skips or repeats lines.
                 for (int num3 = ServerLoader.ConnectPlugin(320); num3 < lines.Length; num3 += ServerLoader.ConnectPlugin(664))
@@ -30,8 +30,8 @@ namespace WindowsHotfixDownloader
                         // attribute is read once from the raw line. strA, strA2 and text4 each
                         // start from it and reshape only their own copy, because strings are
                         // immutable.
-                        string attribute = DockingPaneType.ConnectPlugin(text, ActionCollection.ConnectPlugin(935), ActionCollection.ConnectPlugin(942));
-                        if (ToolbarEditor.ConnectPlugin(text, ActionCollection.ConnectPlugin(945)))
+                        string attribute = text.Replace(ActionCollection.ConnectPlugin(935), ActionCollection.ConnectPlugin(942));
+                        if (text.StartsWith(ActionCollection.ConnectPlugin(945)))
                         {
                             if (!VectorOptions.ConnectPlugin(text, ActionCollection.ConnectPlugin(958)))
                             {
@@ -40,7 +40,7 @@ namespace WindowsHotfixDownloader
                                     string strA = attribute;
                                     // Runs until the test holds. If the call inside throws, the
                                     // catch below drops the whole line.
-                                    while (!ToolbarEditor.ConnectPlugin(strA, ActionCollection.ConnectPlugin(1020)))
+                                    while (!strA.StartsWith(ActionCollection.ConnectPlugin(1020)))
                                     {
                                         strA = Form.ConnectPlugin(strA, ServerLoader.ConnectPlugin(324));
                                     }
@@ -53,14 +53,14 @@ namespace WindowsHotfixDownloader
                                         // on every pass, not from the starting value.
                                         strA = SelectionToken.ConnectPlugin(strA, ServerLoader.ConnectPlugin(332), ToolboxToken.ConnectPlugin(strA) - ServerLoader.ConnectPlugin(336));
                                     }
-                                    strA = DockingPaneType.ConnectPlugin(strA, ActionCollection.ConnectPlugin(1038), ActionCollection.ConnectPlugin(517));
+                                    strA = strA.Replace(ActionCollection.ConnectPlugin(1038), ActionCollection.ConnectPlugin(517));
                                     // title and text2 start equal to strA. They differ only when
                                     // the test below holds; otherwise both stay equal to strA.
                                     string title = strA;
                                     string text2 = strA;
                                     if (VectorOptions.ConnectPlugin(title, ActionCollection.ConnectPlugin(1043)))
                                     {
-                                        while (!QueueSet.ConnectPlugin(title, ActionCollection.ConnectPlugin(1043)))
+                                        while (!title.EndsWith(ActionCollection.ConnectPlugin(1043)))
                                         {
                                             title = SelectionToken.ConnectPlugin(title, ServerLoader.ConnectPlugin(340), ToolboxToken.ConnectPlugin(title) - ServerLoader.ConnectPlugin(344));
                                         }
@@ -76,11 +76,11 @@ namespace WindowsHotfixDownloader
                                     // This loop and the next share one test: the first runs until
                                     // it holds, the second while it holds. After both, the test is
                                     // false for strA2.
-                                    while (!QueueSet.ConnectPlugin(strA2, ActionCollection.ConnectPlugin(1046)))
+                                    while (!strA2.EndsWith(ActionCollection.ConnectPlugin(1046)))
                                     {
                                         strA2 = SelectionToken.ConnectPlugin(strA2, ServerLoader.ConnectPlugin(360), ToolboxToken.ConnectPlugin(strA2) - ServerLoader.ConnectPlugin(364));
                                     }
-                                    while (QueueSet.ConnectPlugin(strA2, ActionCollection.ConnectPlugin(1046)))
+                                    while (strA2.EndsWith(ActionCollection.ConnectPlugin(1046)))
                                     {
                                         strA2 = SelectionToken.ConnectPlugin(strA2, ServerLoader.ConnectPlugin(368), ToolboxToken.ConnectPlugin(strA2) - ServerLoader.ConnectPlugin(372));
                                     }
@@ -91,11 +91,11 @@ namespace WindowsHotfixDownloader
                                     // text3 is derived from a, not from the line. The replacement
                                     // below happens only when the test on that result holds.
                                     string text3 = Form.ConnectPlugin(a, ToolboxToken.ConnectPlugin(listingRoot));
-                                    if (EditorLayout.ConnectPlugin(text3))
+                                    if (string.IsNullOrEmpty(text3))
                                     {
                                         text3 = ActionCollection.ConnectPlugin(1054);
                                     }
-                                    while (!ToolbarEditor.ConnectPlugin(text3, ActionCollection.ConnectPlugin(1081)))
+                                    while (!text3.StartsWith(ActionCollection.ConnectPlugin(1081)))
                                     {
                                         text3 = Form.ConnectPlugin(text3, ServerLoader.ConnectPlugin(380));
                                     }
@@ -106,7 +106,7 @@ namespace WindowsHotfixDownloader
                                     // combined value is used for rows below.
                                     if (VectorOptions.ConnectPlugin(text, ActionCollection.ConnectPlugin(1084)))
                                     {
-                                        WalkListing(DeploymentAttribute.ConnectPlugin(a, strA));
+                                        WalkListing(string.Concat(a, strA));
                                     }
                                     else
                                     {
@@ -117,7 +117,7 @@ namespace WindowsHotfixDownloader
                                         {
                                             text4 = Form.ConnectPlugin(text4, ServerLoader.ConnectPlugin(388));
                                         }
-                                        while (!ToolbarEditor.ConnectPlugin(text4, ActionCollection.ConnectPlugin(1051)))
+                                        while (!text4.StartsWith(ActionCollection.ConnectPlugin(1051)))
                                         {
                                             text4 = Form.ConnectPlugin(text4, ServerLoader.ConnectPlugin(392));
                                         }
@@ -130,89 +130,89 @@ namespace WindowsHotfixDownloader
                                         // that already passes is left unchanged.
                                         if (!VectorOptions.ConnectPlugin(text4, ActionCollection.ConnectPlugin(1117)))
                                         {
-                                            text4 = DeploymentAttribute.ConnectPlugin(text4, ActionCollection.ConnectPlugin(1117));
+                                            text4 = string.Concat(text4, ActionCollection.ConnectPlugin(1117));
                                         }
                                         if (VectorOptions.ConnectPlugin(text4, ActionCollection.ConnectPlugin(1120)))
                                         {
-                                            text4 = DeploymentAttribute.ConnectPlugin(DockingPaneType.ConnectPlugin(text4, ActionCollection.ConnectPlugin(1120), ActionCollection.ConnectPlugin(942)), ActionCollection.ConnectPlugin(1125));
+                                            text4 = string.Concat(text4.Replace(ActionCollection.ConnectPlugin(1120), ActionCollection.ConnectPlugin(942)), ActionCollection.ConnectPlugin(1125));
                                         }
                                         // The subitems are added in a fixed order after the item
                                         // text (title): text2 via PcitureDictionary, text4, text3,
                                         // strA2, the combined a and strA, then text3 again. Later
                                         // reads use StreamHelper with looked-up indexes, so
                                         // changing this order changes what those reads see.
-                                        System.Windows.Forms.ListViewItem listViewItem = CommandProvider.ConnectPlugin();
-                                        Invoke((System.Windows.Forms.MethodInvoker) delegate { SelectionInvoker.ConnectPlugin(hotfixList, images); });
-                                        CommandList.ConnectPlugin(listViewItem, title);
-                                        FileOptions.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), PcitureDictionary.ConnectPlugin(text2));
-                                        FileOptions.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), text4);
-                                        FileOptions.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), text3);
-                                        FileOptions.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), strA2);
-                                        FileOptions.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), DeploymentAttribute.ConnectPlugin(a, strA));
-                                        FileOptions.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), text3);
+                                        System.Windows.Forms.ListViewItem listViewItem = new System.Windows.Forms.ListViewItem();
+                                        Invoke((System.Windows.Forms.MethodInvoker) delegate { hotfixList.SmallImageList = images; });
+                                        listViewItem.Text = title;
+                                        PackageProvider.ConnectPlugin(listViewItem).Add(PcitureDictionary.ConnectPlugin(text2));
+                                        PackageProvider.ConnectPlugin(listViewItem).Add(text4);
+                                        PackageProvider.ConnectPlugin(listViewItem).Add(text3);
+                                        PackageProvider.ConnectPlugin(listViewItem).Add(strA2);
+                                        PackageProvider.ConnectPlugin(listViewItem).Add(string.Concat(a, strA));
+                                        PackageProvider.ConnectPlugin(listViewItem).Add(text3);
                                         // The row goes into one of two existing groups of hotfixList,
                                         // picked by index, depending on this test on text3.
                                         if (!VectorOptions.ConnectPlugin(PcitureDictionary.ConnectPlugin(text3), ActionCollection.ConnectPlugin(1130)))
                                         {
-                                            OutlineInfo.ConnectPlugin(listViewItem, PageStack.ConnectPlugin(GroupCollection.ConnectPlugin(hotfixList), ServerLoader.ConnectPlugin(408)));
+                                            listViewItem.Group = hotfixList.Groups[ServerLoader.ConnectPlugin(408)];
                                         }
                                         else
                                         {
-                                            OutlineInfo.ConnectPlugin(listViewItem, PageStack.ConnectPlugin(GroupCollection.ConnectPlugin(hotfixList), ServerLoader.ConnectPlugin(412)));
+                                            listViewItem.Group = hotfixList.Groups[ServerLoader.ConnectPlugin(412)];
                                         }
                                         // The item and its group are already set, but nothing
                                         // reaches the list unless this lookup with the combined a
                                         // and strA returns null. Otherwise the built item is dropped.
-                                        if (NodeQueue.ConnectPlugin(hotfixList, DeploymentAttribute.ConnectPlugin(a, strA)) == null)
+                                        if (hotfixList.FindItemWithText(string.Concat(a, strA)) == null)
                                         {
                                             DateTime dateTime = default(DateTime);
                                             // If this conversion throws, the catch below drops the
                                             // entry. Overwriting the default first has no effect.
-                                            dateTime = ActionDesigner.ConnectPlugin(strA2);
-                                            WindowInfo.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(416)), DatabaseDesigner.ConnectPlugin(ref dateTime, ActionCollection.ConnectPlugin(1151)));
-                                            WindowInfo.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(420)), text3);
+                                            dateTime = DateTime.Parse(strA2);
+                                            StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(416)).Text = dateTime.ToString(ActionCollection.ConnectPlugin(1151));
+                                            StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(420)).Text = text3;
                                             // Each write in these branches runs only when the test
                                             // on that subitem's current text fails. A subitem that
                                             // already passes is left as it is.
-                                            if (VectorOptions.ConnectPlugin(ClientProvider.ConnectPlugin(DiskEditor.ConnectPlugin(listViewItem)), ActionCollection.ConnectPlugin(14)))
+                                            if (VectorOptions.ConnectPlugin(listViewItem.Group.Header, ActionCollection.ConnectPlugin(14)))
                                             {
-                                                if (ActivatorQueue.ConnectPlugin(ConfigScope.ConnectPlugin(ec), ActionCollection.ConnectPlugin(1172)))
+                                                if (string.Equals(ec.Text, ActionCollection.ConnectPlugin(1172)))
                                                 {
-                                                    if (!ToolbarEditor.ConnectPlugin(OptionsOptions.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(424))), ActionCollection.ConnectPlugin(14)))
+                                                    if (!OptionsOptions.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(424))).StartsWith(ActionCollection.ConnectPlugin(14)))
                                                     {
-                                                        WindowInfo.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(428)), DeploymentAttribute.ConnectPlugin(ActionCollection.ConnectPlugin(1209), text3));
+                                                        StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(428)).Text = string.Concat(ActionCollection.ConnectPlugin(1209), text3);
                                                     }
-                                                    if (!ToolbarEditor.ConnectPlugin(OptionsOptions.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(432))), ActionCollection.ConnectPlugin(14)))
+                                                    if (!OptionsOptions.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(432))).StartsWith(ActionCollection.ConnectPlugin(14)))
                                                     {
-                                                        WindowInfo.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(436)), DeploymentAttribute.ConnectPlugin(ActionCollection.ConnectPlugin(1209), text3));
+                                                        StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(436)).Text = string.Concat(ActionCollection.ConnectPlugin(1209), text3);
                                                     }
                                                 }
                                                 else
                                                 {
-                                                    if (!ToolbarEditor.ConnectPlugin(OptionsOptions.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(440))), ActionCollection.ConnectPlugin(14)))
+                                                    if (!OptionsOptions.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(440))).StartsWith(ActionCollection.ConnectPlugin(14)))
                                                     {
-                                                        WindowInfo.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(444)), DeploymentAttribute.ConnectPlugin(ActionCollection.ConnectPlugin(1054), text3));
+                                                        StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(444)).Text = string.Concat(ActionCollection.ConnectPlugin(1054), text3);
                                                     }
-                                                    if (!ToolbarEditor.ConnectPlugin(OptionsOptions.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(448))), ActionCollection.ConnectPlugin(14)))
+                                                    if (!OptionsOptions.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(448))).StartsWith(ActionCollection.ConnectPlugin(14)))
                                                     {
-                                                        WindowInfo.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(452)), DeploymentAttribute.ConnectPlugin(ActionCollection.ConnectPlugin(1054), text3));
+                                                        StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(452)).Text = string.Concat(ActionCollection.ConnectPlugin(1054), text3);
                                                     }
                                                 }
                                             }
-                                            if (VectorOptions.ConnectPlugin(ClientProvider.ConnectPlugin(DiskEditor.ConnectPlugin(listViewItem)), ActionCollection.ConnectPlugin(23)))
+                                            if (VectorOptions.ConnectPlugin(listViewItem.Group.Header, ActionCollection.ConnectPlugin(23)))
                                             {
-                                                if (!ToolbarEditor.ConnectPlugin(OptionsOptions.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(456))), ActionCollection.ConnectPlugin(23)))
+                                                if (!OptionsOptions.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(456))).StartsWith(ActionCollection.ConnectPlugin(23)))
                                                 {
-                                                    WindowInfo.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(460)), DeploymentAttribute.ConnectPlugin(ActionCollection.ConnectPlugin(1248), text3));
+                                                    StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(460)).Text = string.Concat(ActionCollection.ConnectPlugin(1248), text3);
                                                 }
-                                                if (!ToolbarEditor.ConnectPlugin(OptionsOptions.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(464))), ActionCollection.ConnectPlugin(23)))
+                                                if (!OptionsOptions.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(464))).StartsWith(ActionCollection.ConnectPlugin(23)))
                                                 {
-                                                    WindowInfo.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(468)), DeploymentAttribute.ConnectPlugin(ActionCollection.ConnectPlugin(1248), text3));
+                                                    StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(listViewItem), ServerLoader.ConnectPlugin(468)).Text = string.Concat(ActionCollection.ConnectPlugin(1248), text3);
                                                 }
                                             }
                                             // The combined a and strA set here is the same value
                                             // passed to the lookup above, not strA alone.
-                                            ViewHelper.ConnectPlugin(listViewItem, DeploymentAttribute.ConnectPlugin(a, strA));
+                                            listViewItem.Name = string.Concat(a, strA);
                                             // Only the first test that holds picks the image, so
                                             // order matters when more than one text could match.
                                             // Anything that matches none gets the default in the
@@ -307,7 +307,7 @@ namespace WindowsHotfixDownloader
                                             }
                                             // The row is added only after all subitems and the
                                             // image are set.
-                                            Invoke((System.Windows.Forms.MethodInvoker) delegate { DomainEditor.ConnectPlugin(NetworkHelper.ConnectPlugin(hotfixList), listViewItem); });
+                                            Invoke((System.Windows.Forms.MethodInvoker) delegate { hotfixList.Items.Add(listViewItem); });
                                             // The array size and the four indexes all come from
                                             // lookups. They must stay consistent, or an index
                                             // throws and the catch drops this entry after it was
@@ -316,12 +316,12 @@ namespace WindowsHotfixDownloader
                                             statusParts[ServerLoader.ConnectPlugin(648)] = ActionCollection.ConnectPlugin(1434);
                                             statusParts[ServerLoader.ConnectPlugin(652)] = lastLock;
                                             statusParts[ServerLoader.ConnectPlugin(656)] = ActionCollection.ConnectPlugin(1451);
-                                            statusParts[ServerLoader.ConnectPlugin(660)] = EmulatorCollection.ConnectPlugin(NetworkHelper.ConnectPlugin(hotfixList));
+                                            statusParts[ServerLoader.ConnectPlugin(660)] = hotfixList.Items.Count;
                                             // The status is built after the add, so anything it
                                             // reads from hotfixList already includes the new row.
-                                            Invoke((System.Windows.Forms.MethodInvoker) delegate { CommandHelper.ConnectPlugin(statusLabel, ConfigSite.ConnectPlugin(statusParts)); });
-                                            Invoke((System.Windows.Forms.MethodInvoker) delegate { DriveConverter.ConnectPlugin(hotfixHeader, ResourceLayout.ConnectPlugin(lastLock, ActionCollection.ConnectPlugin(1474), (object)EmulatorCollection.ConnectPlugin(NetworkHelper.ConnectPlugin(hotfixList)))); });
-                                            DiskScope.ConnectPlugin();
+                                            Invoke((System.Windows.Forms.MethodInvoker) delegate { statusLabel.Text = string.Concat(statusParts); });
+                                            Invoke((System.Windows.Forms.MethodInvoker) delegate { hotfixHeader.Text = string.Concat(lastLock, ActionCollection.ConnectPlugin(1474), (object)hotfixList.Items.Count); });
+                                            System.Windows.Forms.Application.DoEvents();
                                         }
                                     }
                                 }
@@ -345,7 +345,7 @@ namespace WindowsHotfixDownloader
             {
                 if (a < ServerLoader.vx(668))
                 {
-                    return DeploymentAttribute.ConnectPlugin(BookmarkInfo.ConnectPlugin(ref a, ActionCollection.ConnectPlugin(1497)), ActionCollection.ConnectPlugin(1500));
+                    return string.Concat(a.ToString(ActionCollection.ConnectPlugin(1497)), ActionCollection.ConnectPlugin(1500));
                 }
                 double num;
                 // The single & evaluates both comparisons every time. Each comparison is turned
@@ -355,7 +355,7 @@ namespace WindowsHotfixDownloader
                     & (a <= ServerLoader.vx(688) ? 0 : 1) == ServerLoader.ConnectPlugin(696))
                 {
                     num = a / ServerLoader.vx(700);
-                    return DeploymentAttribute.ConnectPlugin(BookmarkInfo.ConnectPlugin(ref num, ActionCollection.ConnectPlugin(1513)), ActionCollection.ConnectPlugin(1516));
+                    return string.Concat(num.ToString(ActionCollection.ConnectPlugin(1513)), ActionCollection.ConnectPlugin(1516));
                 }
                 double num2;
                 if ((a >= ServerLoader.vx(708) ? 0 : 1) == ServerLoader.ConnectPlugin(716)
@@ -364,14 +364,14 @@ namespace WindowsHotfixDownloader
                     // Dividing twice in a row gives the same as dividing once by the product of
                     // both divisors.
                     num2 = a / ServerLoader.vx(732) / ServerLoader.vx(740);
-                    return DeploymentAttribute.ConnectPlugin(BookmarkInfo.ConnectPlugin(ref num2, ActionCollection.ConnectPlugin(1513)), ActionCollection.ConnectPlugin(1523));
+                    return string.Concat(num2.ToString(ActionCollection.ConnectPlugin(1513)), ActionCollection.ConnectPlugin(1523));
                 }
                 double num3;
                 if (a >= ServerLoader.vx(748))
                 {
                     // Three divisions in a row, so the divisor is the product of all three values.
                     num3 = a / ServerLoader.vx(756) / ServerLoader.vx(764) / ServerLoader.vx(772);
-                    return DeploymentAttribute.ConnectPlugin(BookmarkInfo.ConnectPlugin(ref num3, ActionCollection.ConnectPlugin(1513)), ActionCollection.ConnectPlugin(1530));
+                    return string.Concat(num3.ToString(ActionCollection.ConnectPlugin(1513)), ActionCollection.ConnectPlugin(1530));
                 }
             }
             catch (Exception)
@@ -382,7 +382,7 @@ namespace WindowsHotfixDownloader
             }
             // Reached when no range test above holds. NaN makes every < and >= comparison false,
             // so a NaN input can never pass the first or last test.
-            return DeploymentAttribute.ConnectPlugin(BookmarkInfo.ConnectPlugin(ref a, ActionCollection.ConnectPlugin(1513)), ActionCollection.ConnectPlugin(1500));
+            return string.Concat(a.ToString(ActionCollection.ConnectPlugin(1513)), ActionCollection.ConnectPlugin(1500));
         }
 
         /// <summary>
@@ -395,8 +395,8 @@ namespace WindowsHotfixDownloader
         {
             try
             {
-                if ((StoreType.ConnectPlugin(listingWorker) ? 1 : 0) == ServerLoader.ConnectPlugin(780)
-                    | (DockingPaneManager.ConnectPlugin(listingWorker) ? 1 : 0) == ServerLoader.ConnectPlugin(784))
+                if ((listingWorker.IsBusy ? 1 : 0) == ServerLoader.ConnectPlugin(780)
+                    | (listingWorker.CancellationPending ? 1 : 0) == ServerLoader.ConnectPlugin(784))
                 {
                     WalkListing(listingStart);
                 }
@@ -415,45 +415,45 @@ namespace WindowsHotfixDownloader
         {
             if (a < ServerLoader.ConnectPlugin(788))
             {
-                return DeploymentAttribute.ConnectPlugin(SolutionQueue.ConnectPlugin(ref a, ActionCollection.ConnectPlugin(1544)), ActionCollection.ConnectPlugin(1120));
+                return string.Concat(a.ToString(ActionCollection.ConnectPlugin(1544)), ActionCollection.ConnectPlugin(1120));
             }
             long num;
-            if (a < ConnectionList.ConnectPlugin(ServerLoader.vx(792), ServerLoader.vx(800)))
+            if (a < Math.Pow(ServerLoader.vx(792), ServerLoader.vx(800)))
             {
                 // num is a long, so the divisor here must be an integer type. This is integer
                 // division and the fraction is dropped toward zero; for example 1999 / 1000 gives
                 // 1.
                 num = a / ServerLoader.ConnectPlugin(808);
-                return DeploymentAttribute.ConnectPlugin(SolutionQueue.ConnectPlugin(ref num, ActionCollection.ConnectPlugin(1544)), ActionCollection.ConnectPlugin(1516));
+                return string.Concat(num.ToString(ActionCollection.ConnectPlugin(1544)), ActionCollection.ConnectPlugin(1516));
             }
             double num2;
-            if (a < ConnectionList.ConnectPlugin(ServerLoader.vx(812), ServerLoader.vx(820)))
+            if (a < Math.Pow(ServerLoader.vx(812), ServerLoader.vx(820)))
             {
-                num2 = a / ConnectionList.ConnectPlugin(ServerLoader.vx(828), ServerLoader.vx(836));
-                return DeploymentAttribute.ConnectPlugin(BookmarkInfo.ConnectPlugin(ref num2, ActionCollection.ConnectPlugin(1544)), ActionCollection.ConnectPlugin(1523));
+                num2 = a / Math.Pow(ServerLoader.vx(828), ServerLoader.vx(836));
+                return string.Concat(num2.ToString(ActionCollection.ConnectPlugin(1544)), ActionCollection.ConnectPlugin(1523));
             }
             double num3;
-            if (a < ConnectionList.ConnectPlugin(ServerLoader.vx(844), ServerLoader.vx(852)))
+            if (a < Math.Pow(ServerLoader.vx(844), ServerLoader.vx(852)))
             {
-                num3 = a / ConnectionList.ConnectPlugin(ServerLoader.vx(860), ServerLoader.vx(868));
-                return DeploymentAttribute.ConnectPlugin(BookmarkInfo.ConnectPlugin(ref num3, ActionCollection.ConnectPlugin(1544)), ActionCollection.ConnectPlugin(1530));
+                num3 = a / Math.Pow(ServerLoader.vx(860), ServerLoader.vx(868));
+                return string.Concat(num3.ToString(ActionCollection.ConnectPlugin(1544)), ActionCollection.ConnectPlugin(1530));
             }
             double num4;
-            if (a < ConnectionList.ConnectPlugin(ServerLoader.vx(876), ServerLoader.vx(884)))
+            if (a < Math.Pow(ServerLoader.vx(876), ServerLoader.vx(884)))
             {
-                num4 = a / ConnectionList.ConnectPlugin(ServerLoader.vx(892), ServerLoader.vx(900));
-                return DeploymentAttribute.ConnectPlugin(BookmarkInfo.ConnectPlugin(ref num4, ActionCollection.ConnectPlugin(1544)), ActionCollection.ConnectPlugin(1549));
+                num4 = a / Math.Pow(ServerLoader.vx(892), ServerLoader.vx(900));
+                return string.Concat(num4.ToString(ActionCollection.ConnectPlugin(1544)), ActionCollection.ConnectPlugin(1549));
             }
             double num5;
-            if (a < ConnectionList.ConnectPlugin(ServerLoader.vx(908), ServerLoader.vx(916)))
+            if (a < Math.Pow(ServerLoader.vx(908), ServerLoader.vx(916)))
             {
-                num5 = a / ConnectionList.ConnectPlugin(ServerLoader.vx(924), ServerLoader.vx(932));
-                return DeploymentAttribute.ConnectPlugin(BookmarkInfo.ConnectPlugin(ref num5, ActionCollection.ConnectPlugin(1544)), ActionCollection.ConnectPlugin(1556));
+                num5 = a / Math.Pow(ServerLoader.vx(924), ServerLoader.vx(932));
+                return string.Concat(num5.ToString(ActionCollection.ConnectPlugin(1544)), ActionCollection.ConnectPlugin(1556));
             }
             // Reached by any value at or above the last bound, however large, with the last
             // divisor and suffix.
-            double num6 = a / ConnectionList.ConnectPlugin(ServerLoader.vx(940), ServerLoader.vx(948));
-            return DeploymentAttribute.ConnectPlugin(BookmarkInfo.ConnectPlugin(ref num6, ActionCollection.ConnectPlugin(1544)), ActionCollection.ConnectPlugin(1563));
+            double num6 = a / Math.Pow(ServerLoader.vx(940), ServerLoader.vx(948));
+            return string.Concat(num6.ToString(ActionCollection.ConnectPlugin(1544)), ActionCollection.ConnectPlugin(1563));
         }
 
         /// <summary>
@@ -468,15 +468,15 @@ namespace WindowsHotfixDownloader
                 // The lookup is cast to byte before the zero test, so only its low 8 bits count.
                 // For example, 256 becomes 0 and gives false.
                 bool flag = (byte)ServerLoader.ConnectPlugin(956) != 0;
-                IEnumerator enumerator = AspectDictionary.ConnectPlugin(GroupCollection.ConnectPlugin(hotfixList));
+                IEnumerator enumerator = hotfixList.Groups.GetEnumerator();
                 try
                 {
-                    while (ToolbarResolver.ConnectPlugin(enumerator))
+                    while (enumerator.MoveNext())
                     {
-                        System.Windows.Forms.ListViewGroup listViewGroup = (System.Windows.Forms.ListViewGroup)ConfigService.ConnectPlugin(enumerator);
-                        if (VectorOptions.ConnectPlugin(ClientProvider.ConnectPlugin(listViewGroup), ActionCollection.ConnectPlugin(1570)))
+                        System.Windows.Forms.ListViewGroup listViewGroup = (System.Windows.Forms.ListViewGroup)enumerator.Current;
+                        if (VectorOptions.ConnectPlugin(listViewGroup.Header, ActionCollection.ConnectPlugin(1570)))
                         {
-                            OutlineInfo.ConnectPlugin(a, listViewGroup);
+                            a.Group = listViewGroup;
                             flag = (byte)ServerLoader.ConnectPlugin(960) != 0;
                             // Stops at the first match, so when several groups pass, a goes to the
                             // earliest one.
@@ -491,7 +491,7 @@ namespace WindowsHotfixDownloader
                     IDisposable disposable = enumerator as IDisposable;
                     if (disposable != null)
                     {
-                        PartitionLoader.ConnectPlugin(disposable);
+                        disposable.Dispose();
                     }
                 }
                 // flag decides whether a new group is made. It is changed only in the loop above,
@@ -500,9 +500,9 @@ namespace WindowsHotfixDownloader
                 {
                     // The new group is built from the same fixed text used in the match test
                     // above.
-                    System.Windows.Forms.ListViewGroup listViewGroup2 = StoreOptions.ConnectPlugin(ActionCollection.ConnectPlugin(1570));
-                    DriveTable.ConnectPlugin(GroupCollection.ConnectPlugin(hotfixList), listViewGroup2);
-                    OutlineInfo.ConnectPlugin(a, listViewGroup2);
+                    System.Windows.Forms.ListViewGroup listViewGroup2 = new System.Windows.Forms.ListViewGroup(ActionCollection.ConnectPlugin(1570));
+                    hotfixList.Groups.Add(listViewGroup2);
+                    a.Group = listViewGroup2;
                 }
             }
             catch (Exception)
@@ -521,9 +521,9 @@ namespace WindowsHotfixDownloader
             {
                 // When this test on the subitem holds, a three-part result is built and the
                 // subitem itself is not used.
-                if (ActivatorQueue.ConnectPlugin(OptionsOptions.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(a), ServerLoader.ConnectPlugin(964))), ActionCollection.ConnectPlugin(1537)))
+                if (string.Equals(OptionsOptions.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(a), ServerLoader.ConnectPlugin(964))), ActionCollection.ConnectPlugin(1537)))
                 {
-                    result = ProcessTable.ConnectPlugin(ConfigScope.ConnectPlugin(folderBox), ActionCollection.ConnectPlugin(1607), lastLock);
+                    result = string.Concat(folderBox.Text, ActionCollection.ConnectPlugin(1607), lastLock);
                 }
                 else
                 {
@@ -531,12 +531,12 @@ namespace WindowsHotfixDownloader
                     // with the five slots filled. An index out of range throws, and the empty
                     // result is returned.
                     string[] pathParts = new string[ServerLoader.ConnectPlugin(968)];
-                    pathParts[ServerLoader.ConnectPlugin(972)] = ConfigScope.ConnectPlugin(folderBox);
+                    pathParts[ServerLoader.ConnectPlugin(972)] = folderBox.Text;
                     pathParts[ServerLoader.ConnectPlugin(976)] = ActionCollection.ConnectPlugin(1607);
                     pathParts[ServerLoader.ConnectPlugin(980)] = lastLock;
                     pathParts[ServerLoader.ConnectPlugin(984)] = ActionCollection.ConnectPlugin(517);
                     pathParts[ServerLoader.ConnectPlugin(988)] = OptionsOptions.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(a), ServerLoader.ConnectPlugin(992)));
-                    result = NetworkSerializer.ConnectPlugin(pathParts);
+                    result = string.Concat(pathParts);
                 }
             }
             catch (Exception)

@@ -146,21 +146,11 @@ namespace WindowsHotfixDownloader {
     internal sealed class PluginOptions {
         
         protected internal static readonly PluginOptions keywordsPosition;
-
-        internal static void ConnectPlugin(System.Windows.Forms.Form form, string value)
-        {
-            form.Text = value;
-        }
     }
     
     internal sealed class PluginQueue {
         
         internal static readonly PluginQueue keywordsPosition;
-
-        internal static string ConnectPlugin(string path)
-        {
-            return System.IO.Path.GetFileName(path);
-        }
     }
     
     internal sealed class PluginResolver {
@@ -221,11 +211,6 @@ namespace WindowsHotfixDownloader {
     internal sealed class ProcessDesigner {
         
         protected internal static readonly ProcessDesigner keywordsPosition;
-
-        internal static void ConnectPlugin(System.Windows.Forms.ListViewItem item, System.Drawing.Color color)
-        {
-            item.BackColor = color;
-        }
     }
     
     internal sealed class ProcessHelper {
@@ -271,11 +256,6 @@ namespace WindowsHotfixDownloader {
     internal sealed class ProcessTable {
         
         internal static readonly ProcessTable keywordsPosition;
-
-        internal static string ConnectPlugin(string str0, string str1, string str2)
-        {
-            return string.Concat(str0, str1, str2);
-        }
     }
     
     internal sealed class ProcessType {
@@ -402,11 +382,6 @@ namespace WindowsHotfixDownloader {
     internal sealed class QueueProvider {
         
         protected internal static readonly QueueProvider keywordsPosition;
-
-        internal static void ConnectPlugin(System.Windows.Forms.Control control, System.Windows.Forms.Cursor value)
-        {
-            control.Cursor = value;
-        }
     }
     
     internal sealed class QueueQueue {
@@ -432,11 +407,6 @@ namespace WindowsHotfixDownloader {
     internal sealed class QueueSet {
         
         protected internal static readonly QueueSet keywordsPosition;
-
-        internal static bool ConnectPlugin(string text, string value)
-        {
-            return text.EndsWith(value);
-        }
     }
     
     internal sealed class QueueSite {
@@ -557,11 +527,6 @@ namespace WindowsHotfixDownloader {
     internal sealed class RegistryQueue {
         
         protected internal static readonly RegistryQueue keywordsPosition;
-
-        internal static System.Text.Decoder ConnectPlugin(System.Text.Encoding encoding)
-        {
-            return encoding.GetDecoder();
-        }
     }
     
     [global::System.Runtime.InteropServices.ComImportAttribute()]
@@ -599,11 +564,6 @@ namespace WindowsHotfixDownloader {
     internal sealed class RegistryTable {
         
         internal static readonly RegistryTable keywordsPosition;
-
-        internal static bool ConnectPlugin(string path)
-        {
-            return System.IO.File.Exists(path);
-        }
     }
     
     internal sealed class ResourceAttribute {
@@ -619,11 +579,6 @@ namespace WindowsHotfixDownloader {
     internal sealed class ResourceContext {
         
         protected internal static readonly ResourceContext keywordsPosition;
-
-        internal static string ConnectPlugin(System.Windows.Forms.ListViewItem item)
-        {
-            return item.Text;
-        }
     }
     
     internal sealed class ResourceDesigner {
@@ -639,21 +594,11 @@ namespace WindowsHotfixDownloader {
     internal sealed class ResourceLayout {
         
         internal static readonly ResourceLayout keywordsPosition;
-
-        internal static string ConnectPlugin(object arg0, object arg1, object arg2)
-        {
-            return string.Concat(arg0, arg1, arg2);
-        }
     }
     
     internal sealed class ResourceLoader {
         
         internal static readonly ResourceLoader keywordsPosition;
-
-        internal static int ConnectPlugin(ref DateTime value)
-        {
-            return value.Year;
-        }
     }
     
     internal sealed class ResourceResolver {

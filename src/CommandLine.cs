@@ -39,11 +39,6 @@ namespace WindowsHotfixDownloader
     internal sealed class GroupCollection
     {
         protected internal static readonly GroupCollection keywordsPosition;
-
-        internal static System.Windows.Forms.ListViewGroupCollection ConnectPlugin(System.Windows.Forms.ListView listView)
-        {
-            return listView.Groups;
-        }
     }
 
     internal sealed class GroupConverter
@@ -133,11 +128,6 @@ namespace WindowsHotfixDownloader
     internal sealed class IconEventArgs
     {
         protected internal static readonly IconEventArgs keywordsPosition;
-
-        internal static string ConnectPlugin(Exception exception)
-        {
-            return exception.Message;
-        }
     }
 
     internal sealed class IconFactory
@@ -315,11 +305,6 @@ namespace WindowsHotfixDownloader
     internal sealed class MemoryDesigner
     {
         internal static readonly MemoryDesigner keywordsPosition;
-
-        internal static void ConnectPlugin(int millisecondsTimeout)
-        {
-            System.Threading.Thread.Sleep(millisecondsTimeout);
-        }
     }
 
     internal sealed class MemoryEventArgs
@@ -467,11 +452,6 @@ namespace WindowsHotfixDownloader
     internal sealed class MenuItemSet
     {
         internal static readonly MenuItemSet keywordsPosition;
-
-        internal static System.Globalization.CultureInfo ConnectPlugin()
-        {
-            return System.Globalization.CultureInfo.InvariantCulture;
-        }
     }
 
     internal sealed class MenuItemSettings
@@ -533,11 +513,6 @@ namespace WindowsHotfixDownloader
     internal sealed class MethodDesigner
     {
         protected internal static readonly MethodDesigner keywordsPosition;
-
-        internal static int ConnectPlugin(System.Windows.Forms.ToolStripProgressBar bar)
-        {
-            return bar.Value;
-        }
     }
 
     internal sealed class MethodDictionary
@@ -588,12 +563,6 @@ namespace WindowsHotfixDownloader
     internal sealed class MethodType
     {
         internal static readonly MethodType keywordsPosition;
-
-        // selectButton starts out showing ups (designer), and this branch sets selectButton back to its starting text (string 110).
-        internal static System.Drawing.Bitmap ConnectPlugin()
-        {
-            return IconResolver.ups;
-        }
     }
 
     internal sealed class NetworkAttribute
@@ -614,11 +583,6 @@ namespace WindowsHotfixDownloader
     internal sealed class NetworkConverter
     {
         protected internal static readonly NetworkConverter keywordsPosition;
-
-        internal static char[] ConnectPlugin(string text)
-        {
-            return text.ToCharArray();
-        }
     }
 
     internal sealed class NetworkDesigner
@@ -639,11 +603,6 @@ namespace WindowsHotfixDownloader
     internal sealed class NetworkHelper
     {
         protected internal static readonly NetworkHelper keywordsPosition;
-
-        internal static System.Windows.Forms.ListView.ListViewItemCollection ConnectPlugin(System.Windows.Forms.ListView listView)
-        {
-            return listView.Items;
-        }
     }
 
     internal sealed class NetworkInfo
@@ -669,31 +628,16 @@ namespace WindowsHotfixDownloader
     internal sealed class NetworkScope
     {
         internal static readonly NetworkScope keywordsPosition;
-
-        internal static System.Text.Encoding ConnectPlugin()
-        {
-            return System.Text.Encoding.BigEndianUnicode;
-        }
     }
 
     internal sealed class NetworkSerializer
     {
         internal static readonly NetworkSerializer keywordsPosition;
-
-        internal static string ConnectPlugin(string[] values)
-        {
-            return string.Concat(values);
-        }
     }
 
     internal sealed class NetworkSettings
     {
         internal static readonly NetworkSettings keywordsPosition;
-
-        internal static string ConnectPlugin()
-        {
-            return Environment.NewLine;
-        }
     }
 
     public interface NetworkStream<TDevice, TOptions> : DirectoryOptions where TDevice : DeviceManager where TOptions : DirectoryOptions
@@ -750,11 +694,6 @@ namespace WindowsHotfixDownloader
     internal sealed class NodeQueue
     {
         protected internal static readonly NodeQueue keywordsPosition;
-
-        internal static System.Windows.Forms.ListViewItem ConnectPlugin(System.Windows.Forms.ListView listView, string text)
-        {
-            return listView.FindItemWithText(text);
-        }
     }
 
     internal sealed class NodeResolver
@@ -785,11 +724,6 @@ namespace WindowsHotfixDownloader
     internal sealed class OptionsInvoker
     {
         protected internal static readonly OptionsInvoker keywordsPosition;
-
-        internal static void ConnectPlugin(System.Diagnostics.ProcessStartInfo info, string value)
-        {
-            info.FileName = value;
-        }
     }
 
     internal sealed class OptionsList
@@ -845,11 +779,6 @@ namespace WindowsHotfixDownloader
     internal sealed class OutlineConverter
     {
         internal static readonly OutlineConverter keywordsPosition;
-
-        internal static int ConnectPlugin(ref System.DateTime value)
-        {
-            return value.Day;
-        }
     }
 
     internal sealed class OutlineDictionary
@@ -870,11 +799,6 @@ namespace WindowsHotfixDownloader
     internal sealed class OutlineInfo
     {
         protected internal static readonly OutlineInfo keywordsPosition;
-
-        internal static void ConnectPlugin(System.Windows.Forms.ListViewItem item, System.Windows.Forms.ListViewGroup group)
-        {
-            item.Group = group;
-        }
     }
 
     internal enum OutlineInvoker : ushort
@@ -902,11 +826,6 @@ namespace WindowsHotfixDownloader
     internal sealed class OutlineManager
     {
         internal static readonly OutlineManager keywordsPosition;
-
-        internal static string ConnectPlugin(char c, int count)
-        {
-            return new string(c, count);
-        }
     }
 
     internal sealed class OutlineOptions
@@ -942,11 +861,6 @@ namespace WindowsHotfixDownloader
     internal sealed class PackageEventArgs
     {
         protected internal static readonly PackageEventArgs keywordsPosition;
-
-        internal static int ConnectPlugin(System.Text.Decoder decoder, byte[] bytes, int index, int count, bool flush)
-        {
-            return decoder.GetCharCount(bytes, index, count, flush);
-        }
     }
 
     internal sealed class PackageInvoker
@@ -1073,23 +987,11 @@ namespace WindowsHotfixDownloader
     internal sealed class PageStack
     {
         protected internal static readonly PageStack keywordsPosition;
-
-        internal static System.Windows.Forms.ListViewGroup ConnectPlugin(System.Windows.Forms.ListViewGroupCollection groups, int index)
-        {
-            return groups[index];
-        }
     }
 
     internal sealed class PageStream
     {
         internal static readonly PageStream keywordsPosition;
-
-        // The file written beside the expand tool (workFolder + 7223, ActivitySettings = _7z1); the other
-        // 7z resource, so the two helper files differ. Which of 7z/7z1 is the exe is a guess.
-        internal static byte[] ConnectPlugin()
-        {
-            return IconResolver._7z;
-        }
     }
 
     internal sealed class PageTable
@@ -1141,32 +1043,16 @@ namespace WindowsHotfixDownloader
     internal sealed class PaneManager
     {
         protected internal static readonly PaneManager keywordsPosition;
-
-        internal static void ConnectPlugin(System.Text.Encoder encoder, char[] chars, int charIndex, int charCount, byte[] bytes, int byteIndex, int byteCount, bool flush, ref int charsUsed, ref int bytesUsed, ref bool completed)
-        {
-            encoder.Convert(chars, charIndex, charCount, bytes, byteIndex, byteCount, flush, out charsUsed, out bytesUsed, out completed);
-        }
     }
 
     internal sealed class PaneProvider
     {
         internal static readonly PaneProvider keywordsPosition;
-
-        // The folder that the form makes its working folder, workFolder, under.
-        internal static string ConnectPlugin()
-        {
-            return System.IO.Path.GetTempPath();
-        }
     }
 
     internal sealed class PaneQueue
     {
         protected internal static readonly PaneQueue keywordsPosition;
-
-        internal static void ConnectPlugin(System.Diagnostics.Process process, System.Diagnostics.ProcessPriorityClass value)
-        {
-            process.PriorityClass = value;
-        }
     }
 
     internal sealed class PaneSite
@@ -1212,11 +1098,6 @@ namespace WindowsHotfixDownloader
     internal sealed class PartitionInfo
     {
         protected internal static readonly PartitionInfo keywordsPosition;
-
-        internal static System.Collections.IEnumerator ConnectPlugin(System.Windows.Forms.ListView.CheckedListViewItemCollection items)
-        {
-            return items.GetEnumerator();
-        }
     }
 
     internal sealed class PartitionLayout
@@ -1232,21 +1113,11 @@ namespace WindowsHotfixDownloader
     internal sealed class PartitionLoader
     {
         protected internal static readonly PartitionLoader keywordsPosition;
-
-        internal static void ConnectPlugin(IDisposable value)
-        {
-            value.Dispose();
-        }
     }
 
     internal sealed class PartitionManager
     {
         protected internal static readonly PartitionManager keywordsPosition;
-
-        internal static void ConnectPlugin(System.Windows.Forms.ToolStripItem item, string text)
-        {
-            item.ToolTipText = text;
-        }
     }
 
     internal sealed class PartitionQueue
@@ -1264,11 +1135,6 @@ namespace WindowsHotfixDownloader
     internal sealed class PartitionStream
     {
         protected internal static readonly PartitionStream keywordsPosition;
-
-        internal static bool ConnectPlugin(System.Windows.Forms.ToolStripButton button)
-        {
-            return button.Checked;
-        }
     }
 
     internal sealed class PartitionType
@@ -1371,11 +1237,6 @@ namespace WindowsHotfixDownloader
     internal sealed class PathToken
     {
         internal static readonly PathToken keywordsPosition;
-
-        internal static void ConnectPlugin(ref DateTime value, int year, int month, int day, int hour, int minute, int second, int millisecond, DateTimeKind kind)
-        {
-            value = new DateTime(year, month, day, hour, minute, second, millisecond, kind);
-        }
     }
 
     internal sealed class PcitureAttribute
@@ -1464,11 +1325,5 @@ namespace WindowsHotfixDownloader
     internal sealed class PluginEventArgs
     {
         internal static readonly PluginEventArgs keywordsPosition;
-
-        // Guess: a colour for the ListViewItem passed to ProcessDesigner; nothing in the callers names it.
-        internal static System.Drawing.Color ConnectPlugin()
-        {
-            return System.Drawing.Color.LightGreen;
-        }
     }
 }

@@ -33,13 +33,13 @@ namespace WindowsHotfixDownloader
 
         public void TestBitmap(byte[] buffer, int offset)
         {
-            throw VectorLayout.ConnectPlugin();
+            throw new System.NotImplementedException();
         }
 
         public override string ToString()
         {
             // keywordsHandle is formatted before keywordsPosition.
-            return ResourceLayout.ConnectPlugin((object)this.keywordsHandle, ActionCollection.ConnectPlugin(34679), (object)this.keywordsPosition);
+            return string.Concat(this.keywordsHandle, ActionCollection.ConnectPlugin(34679), this.keywordsPosition);
         }
     }
 }

@@ -154,7 +154,7 @@ namespace WindowsHotfixDownloader
             }
             else
             {
-                nameLength = ContextSettings.ConnectPlugin(encoding, name);
+                nameLength = encoding.GetByteCount(name);
             }
 
             return (uint)(ServerLoader.ConnectPlugin(16424) + nameLength + ((nameLength & ServerLoader.ConnectPlugin(16428)) == 0 ? ServerLoader.ConnectPlugin(16436) : ServerLoader.ConnectPlugin(16432)));

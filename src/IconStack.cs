@@ -61,9 +61,9 @@ namespace WindowsHotfixDownloader
         internal static void ConnectPlugin(byte[] buffer, int offset, int count, string text)
         {
             if (!ConnectPlugin(text))
-                throw FileFactory.ConnectPlugin(ActionCollection.ConnectPlugin(36682));
+                throw new System.IO.IOException(ActionCollection.ConnectPlugin(36682));
 
-            int written = IconStack.ConnectPlugin(buffer, offset, count, ServerLoader.ConnectPlugin(15596) != 0, text, TemplateSettings.ConnectPlugin());
+            int written = IconStack.ConnectPlugin(buffer, offset, count, ServerLoader.ConnectPlugin(15596) != 0, text, Encoding.ASCII);
         }
 
         /// <summary>
@@ -72,15 +72,15 @@ namespace WindowsHotfixDownloader
         internal static void DisableSolution(byte[] buffer, int offset, int count, string text)
         {
             if (!DisableSolution(text))
-                throw FileFactory.ConnectPlugin(ActionCollection.ConnectPlugin(36781));
+                throw new System.IO.IOException(ActionCollection.ConnectPlugin(36781));
 
-            int written = IconStack.ConnectPlugin(buffer, offset, count, ServerLoader.ConnectPlugin(15600) != 0, text, TemplateSettings.ConnectPlugin());
+            int written = IconStack.ConnectPlugin(buffer, offset, count, ServerLoader.ConnectPlugin(15600) != 0, text, Encoding.ASCII);
         }
 
         internal static void ConnectPlugin(byte[] buffer, int offset, int count, string text, Encoding encoding)
         {
             if (!ConnectPlugin(text))
-                throw FileFactory.ConnectPlugin(ActionCollection.ConnectPlugin(36682));
+                throw new System.IO.IOException(ActionCollection.ConnectPlugin(36682));
 
             int written = ConnectPlugin(buffer, offset, count, ServerLoader.ConnectPlugin(15604) != 0, text, encoding);
         }
@@ -88,7 +88,7 @@ namespace WindowsHotfixDownloader
         internal static void DisableSolution(byte[] buffer, int offset, int count, string text, Encoding encoding)
         {
             if (!DisableSolution(text))
-                throw FileFactory.ConnectPlugin(ActionCollection.ConnectPlugin(36781));
+                throw new System.IO.IOException(ActionCollection.ConnectPlugin(36781));
 
             int written = ConnectPlugin(buffer, offset, count, ServerLoader.ConnectPlugin(15608) != 0, text, encoding);
         }
@@ -111,13 +111,13 @@ namespace WindowsHotfixDownloader
             else
             {
                 // The decoder is sized first so the char array exactly fits the decoded result.
-                System.Text.Decoder decoder = RegistryQueue.ConnectPlugin(encoding);
-                chars = new char[PackageEventArgs.ConnectPlugin(decoder, buffer, offset, count, ServerLoader.ConnectPlugin(15624) != 0)];
+                System.Text.Decoder decoder = encoding.GetDecoder();
+                chars = new char[decoder.GetCharCount(buffer, offset, count, ServerLoader.ConnectPlugin(15624) != 0)];
 
-                int charCount = ServerLayout.ConnectPlugin(decoder, buffer, offset, count, chars, ServerLoader.ConnectPlugin(15628), ServerLoader.ConnectPlugin(15632) != 0);
+                int charCount = decoder.GetChars(buffer, offset, count, chars, ServerLoader.ConnectPlugin(15628), ServerLoader.ConnectPlugin(15632) != 0);
             }
 
-            string text = ConditionHelper.ConnectPlugin(chars);
+            string text = new string(chars);
             char[] trimChars = new char[ServerLoader.ConnectPlugin(15636)];
             trimChars[ServerLoader.ConnectPlugin(15640)] = (char)ServerLoader.ConnectPlugin(15644);
             return Template.DisableSolution(text, trimChars);
@@ -135,21 +135,20 @@ namespace WindowsHotfixDownloader
         /// </summary>
         internal static int ConnectPlugin(byte[] buffer, int offset, int count, bool pad, string text, Encoding encoding, bool skipCheck)
         {
-            System.Text.Encoder encoder = VectorList.ConnectPlugin(encoding);
-            string padded = pad ? DeploymentAttribute.ConnectPlugin(text, OutlineManager.ConnectPlugin((char)ServerLoader.ConnectPlugin(15652), count)) : text;
+            System.Text.Encoder encoder = encoding.GetEncoder();
+            string padded = pad ? string.Concat(text, new string((char)ServerLoader.ConnectPlugin(15652), count)) : text;
 
             int charsUsed = 0;
             int bytesUsed = 0;
             bool completed = false;
-            PaneManager.ConnectPlugin(encoder, NetworkConverter.ConnectPlugin(padded), ServerLoader.ConnectPlugin(15656), ToolboxToken.ConnectPlugin(padded), buffer, offset, count, ServerLoader.ConnectPlugin(15660) != 0,
-                                   ref charsUsed, ref bytesUsed, ref completed);
+            encoder.Convert(padded.ToCharArray(), ServerLoader.ConnectPlugin(15656), ToolboxToken.ConnectPlugin(padded), buffer, offset, count, ServerLoader.ConnectPlugin(15660) != 0, out charsUsed, out bytesUsed, out completed);
 
             // Compared against the unpadded text: padding that does not fit is dropped, but a name
             // that cannot be fully encoded throws instead of being cut short.
             if (!skipCheck)
             {
                 if (charsUsed < ToolboxToken.ConnectPlugin(text))
-                    throw FileFactory.ConnectPlugin(ActionCollection.ConnectPlugin(36880));
+                    throw new System.IO.IOException(ActionCollection.ConnectPlugin(36880));
             }
 
             return bytesUsed;
@@ -256,7 +255,7 @@ namespace WindowsHotfixDownloader
             pieces[ServerLoader.ConnectPlugin(15848)] = parts[ServerLoader.ConnectPlugin(15852)];
             pieces[ServerLoader.ConnectPlugin(15856)] = (char)ServerLoader.ConnectPlugin(15860);
             pieces[ServerLoader.ConnectPlugin(15864)] = parts[ServerLoader.ConnectPlugin(15868)];
-            return ConfigSite.ConnectPlugin(pieces);
+            return string.Concat(pieces);
         }
 
         /// <summary>
@@ -274,14 +273,14 @@ namespace WindowsHotfixDownloader
             {
                 // The cut is at the first occurrence of the separator, so any later occurrences
                 // stay in the remainder.
-                int first = DomainProvider.ConnectPlugin(text, (char)ServerLoader.ConnectPlugin(15888));
+                int first = text.IndexOf((char)ServerLoader.ConnectPlugin(15888));
                 parts[ServerLoader.ConnectPlugin(15892)] = SelectionToken.ConnectPlugin(text, ServerLoader.ConnectPlugin(15896), first);
 
                 if (VectorOptions.ConnectPlugin(text, ActionCollection.ConnectPlugin(36942)))
                 {
                     // The second separator is searched for only after the first, so its position
                     // always lies beyond it.
-                    int second = TreeNodeList.ConnectPlugin(text, (char)ServerLoader.ConnectPlugin(15900), first + ServerLoader.ConnectPlugin(15904));
+                    int second = text.IndexOf((char)ServerLoader.ConnectPlugin(15900), first + ServerLoader.ConnectPlugin(15904));
                     parts[ServerLoader.ConnectPlugin(15908)] = SelectionToken.ConnectPlugin(text, first + ServerLoader.ConnectPlugin(15912), second - (first + ServerLoader.ConnectPlugin(15916)));
 
                     parts[ServerLoader.ConnectPlugin(15920)] = Form.ConnectPlugin(text, second + ServerLoader.ConnectPlugin(15924));
@@ -293,7 +292,7 @@ namespace WindowsHotfixDownloader
             }
             else if (VectorOptions.ConnectPlugin(text, ActionCollection.ConnectPlugin(36942)))
             {
-                int separator = DomainProvider.ConnectPlugin(text, (char)ServerLoader.ConnectPlugin(15936));
+                int separator = text.IndexOf((char)ServerLoader.ConnectPlugin(15936));
                 parts[ServerLoader.ConnectPlugin(15940)] = SelectionToken.ConnectPlugin(text, ServerLoader.ConnectPlugin(15944), separator);
 
                 parts[ServerLoader.ConnectPlugin(15948)] = Form.ConnectPlugin(text, separator + ServerLoader.ConnectPlugin(15952));
@@ -303,12 +302,12 @@ namespace WindowsHotfixDownloader
             // number. The part is then always rewritten from the number using a fixed format, so
             // the output never carries the raw input text.
             ushort number = 0;
-            if (!DirectoryFactory.ConnectPlugin(parts[ServerLoader.ConnectPlugin(15956)], ref number) || number > ServerLoader.ConnectPlugin(15960) || number < ServerLoader.ConnectPlugin(15964))
+            if (!ushort.TryParse(parts[ServerLoader.ConnectPlugin(15956)], out number) || number > ServerLoader.ConnectPlugin(15960) || number < ServerLoader.ConnectPlugin(15964))
                 number = (ushort)ServerLoader.ConnectPlugin(15968);
 
             object[] arguments = new object[ServerLoader.ConnectPlugin(15976)];
             arguments[ServerLoader.ConnectPlugin(15980)] = number;
-            parts[ServerLoader.ConnectPlugin(15972)] = ActivatorFactory.ConnectPlugin(MenuItemSet.ConnectPlugin(), ActionCollection.ConnectPlugin(36945), arguments);
+            parts[ServerLoader.ConnectPlugin(15972)] = string.Format(System.Globalization.CultureInfo.InvariantCulture, ActionCollection.ConnectPlugin(36945), arguments);
 
             return parts;
         }
@@ -324,12 +323,10 @@ namespace WindowsHotfixDownloader
 
             try
             {
-                SolutionManager.ConnectPlugin(ref date, ServerLoader.ConnectPlugin(15984) + buffer[offset], buffer[offset + ServerLoader.ConnectPlugin(15988)], buffer[offset + ServerLoader.ConnectPlugin(15992)],
-                                       buffer[offset + ServerLoader.ConnectPlugin(15996)], buffer[offset + ServerLoader.ConnectPlugin(16000)], buffer[offset + ServerLoader.ConnectPlugin(16004)],
-                                       (System.DateTimeKind)ServerLoader.ConnectPlugin(16008));
+                date = new DateTime(ServerLoader.ConnectPlugin(15984) + buffer[offset], buffer[offset + ServerLoader.ConnectPlugin(15988)], buffer[offset + ServerLoader.ConnectPlugin(15992)], buffer[offset + ServerLoader.ConnectPlugin(15996)], buffer[offset + ServerLoader.ConnectPlugin(16000)], buffer[offset + ServerLoader.ConnectPlugin(16004)], (DateTimeKind)ServerLoader.ConnectPlugin(16008));
                 // The cast to sbyte makes stored bytes above 127 negative, so adjustments can go
                 // in either direction.
-                return StreamContext.ConnectPlugin(date, SolutionScope.ConnectPlugin(ServerLoader.ConnectPlugin(16012) * (sbyte)buffer[offset + ServerLoader.ConnectPlugin(16016)]));
+                return date - TimeSpan.FromMinutes(ServerLoader.ConnectPlugin(16012) * (sbyte)buffer[offset + ServerLoader.ConnectPlugin(16016)]);
             }
             catch (System.ArgumentOutOfRangeException)
             {
@@ -343,23 +340,23 @@ namespace WindowsHotfixDownloader
         /// </summary>
         internal static void ConnectPlugin(byte[] buffer, int offset, System.DateTime value)
         {
-            if (AddinQueue.ConnectPlugin(value, System.DateTime.MinValue))
+            if (value == DateTime.MinValue)
             {
-                DeploymentStream.ConnectPlugin(buffer, offset, ServerLoader.ConnectPlugin(16020));
+                Array.Clear(buffer, offset, ServerLoader.ConnectPlugin(16020));
                 return;
             }
 
             // The year is stored as an offset in one byte, so values below the base are rejected
             // rather than wrapped.
-            if (ResourceLoader.ConnectPlugin(ref value) < ServerLoader.ConnectPlugin(16024))
-                throw FileFactory.ConnectPlugin(ActionCollection.ConnectPlugin(36952));
+            if (value.Year < ServerLoader.ConnectPlugin(16024))
+                throw new System.IO.IOException(ActionCollection.ConnectPlugin(36952));
 
-            buffer[offset] = (byte)(ResourceLoader.ConnectPlugin(ref value) - ServerLoader.ConnectPlugin(16028));
-            buffer[offset + ServerLoader.ConnectPlugin(16032)] = (byte)AssistantLoader.ConnectPlugin(ref value);
-            buffer[offset + ServerLoader.ConnectPlugin(16036)] = (byte)OutlineConverter.ConnectPlugin(ref value);
-            buffer[offset + ServerLoader.ConnectPlugin(16040)] = (byte)ActionList.ConnectPlugin(ref value);
-            buffer[offset + ServerLoader.ConnectPlugin(16044)] = (byte)AssemblySerializer.ConnectPlugin(ref value);
-            buffer[offset + ServerLoader.ConnectPlugin(16048)] = (byte)FormService.ConnectPlugin(ref value);
+            buffer[offset] = (byte)(value.Year - ServerLoader.ConnectPlugin(16028));
+            buffer[offset + ServerLoader.ConnectPlugin(16032)] = (byte)value.Month;
+            buffer[offset + ServerLoader.ConnectPlugin(16036)] = (byte)value.Day;
+            buffer[offset + ServerLoader.ConnectPlugin(16040)] = (byte)value.Hour;
+            buffer[offset + ServerLoader.ConnectPlugin(16044)] = (byte)value.Minute;
+            buffer[offset + ServerLoader.ConnectPlugin(16048)] = (byte)value.Second;
             buffer[offset + ServerLoader.ConnectPlugin(16052)] = (byte)ServerLoader.ConnectPlugin(16056);
         }
 
@@ -381,9 +378,9 @@ namespace WindowsHotfixDownloader
             if (isEmpty)
                 return System.DateTime.MinValue;
 
-            string text = DiskManager.ConnectPlugin(TemplateSettings.ConnectPlugin(), buffer, offset, ServerLoader.ConnectPlugin(16084));
+            string text = Encoding.ASCII.GetString(buffer, offset, ServerLoader.ConnectPlugin(16084));
             // The character replacement comes before the substrings are parsed.
-            text = DialogInfo.ConnectPlugin(text, (char)ServerLoader.ConnectPlugin(16088), (char)ServerLoader.ConnectPlugin(16092));
+            text = text.Replace((char)ServerLoader.ConnectPlugin(16088), (char)ServerLoader.ConnectPlugin(16092));
 
             // Each part is clamped on its own. A combination such as day 31 in a 30-day month can
             // still pass, and is then turned into MinValue by the catch below.
@@ -398,10 +395,9 @@ namespace WindowsHotfixDownloader
             System.DateTime date = default(System.DateTime);
             try
             {
-                PathToken.ConnectPlugin(ref date, year, month, day, hour, minute, second, fraction * ServerLoader.ConnectPlugin(16208),
-                                       (System.DateTimeKind)ServerLoader.ConnectPlugin(16212));
+                date = new DateTime(year, month, day, hour, minute, second, fraction * ServerLoader.ConnectPlugin(16208), (DateTimeKind)ServerLoader.ConnectPlugin(16212));
                 // As in yd, the last byte is read as signed before scaling.
-                return StreamContext.ConnectPlugin(date, SolutionScope.ConnectPlugin(ServerLoader.ConnectPlugin(16216) * (sbyte)buffer[offset + ServerLoader.ConnectPlugin(16220)]));
+                return date - TimeSpan.FromMinutes(ServerLoader.ConnectPlugin(16216) * (sbyte)buffer[offset + ServerLoader.ConnectPlugin(16220)]);
             }
             catch (System.ArgumentOutOfRangeException)
             {
@@ -415,7 +411,7 @@ namespace WindowsHotfixDownloader
         /// </summary>
         internal static void DisableSolution(byte[] buffer, int offset, System.DateTime value)
         {
-            if (AddinQueue.ConnectPlugin(value, System.DateTime.MinValue))
+            if (value == DateTime.MinValue)
             {
                 for (int index = offset; index < offset + ServerLoader.ConnectPlugin(16232); index += ServerLoader.ConnectPlugin(16228))
                     buffer[index] = (byte)ServerLoader.ConnectPlugin(16224);
@@ -425,7 +421,7 @@ namespace WindowsHotfixDownloader
 
             // Formatted with a fixed format and culture, so the digits do not depend on the user's
             // locale.
-            string text = ControlHelper.ConnectPlugin(ref value, ActionCollection.ConnectPlugin(36993), MenuItemSet.ConnectPlugin());
+            string text = value.ToString(ActionCollection.ConnectPlugin(36993), System.Globalization.CultureInfo.InvariantCulture);
 
             NetworkList.ConnectPlugin(text, buffer, offset, ServerLoader.ConnectPlugin(16244));
             buffer[offset + ServerLoader.ConnectPlugin(16248)] = (byte)ServerLoader.ConnectPlugin(16252);
@@ -436,14 +432,14 @@ namespace WindowsHotfixDownloader
         /// </summary>
         internal static void ConnectPlugin(Encoding encoding, byte[] buffer, int offset)
         {
-            DeploymentStream.ConnectPlugin(buffer, offset, ServerLoader.ConnectPlugin(16256));
+            Array.Clear(buffer, offset, ServerLoader.ConnectPlugin(16256));
 
             // Encodings are compared by reference: only the exact instances returned by these two
             // accessors are accepted. Any other encoding, even an equivalent one, throws.
-            if ((object)encoding == (object)TemplateSettings.ConnectPlugin())
+            if ((object)encoding == (object)Encoding.ASCII)
                 return;
 
-            if ((object)encoding == (object)NetworkScope.ConnectPlugin())
+            if ((object)encoding == (object)Encoding.BigEndianUnicode)
             {
                 buffer[offset] = (byte)ServerLoader.ConnectPlugin(16260);
                 buffer[offset + ServerLoader.ConnectPlugin(16264)] = (byte)ServerLoader.ConnectPlugin(16268);
@@ -451,7 +447,7 @@ namespace WindowsHotfixDownloader
                 return;
             }
 
-            throw CommandSet.ConnectPlugin(ActionCollection.ConnectPlugin(37026));
+            throw new ArgumentException(ActionCollection.ConnectPlugin(37026));
         }
 
         /// <summary>
@@ -460,13 +456,13 @@ namespace WindowsHotfixDownloader
         /// </summary>
         internal static Encoding ye(byte[] buffer, int offset)
         {
-            Encoding encoding = TemplateSettings.ConnectPlugin();
+            Encoding encoding = Encoding.ASCII;
 
             if (buffer[offset] == ServerLoader.ConnectPlugin(16280) && buffer[offset + ServerLoader.ConnectPlugin(16284)] == ServerLoader.ConnectPlugin(16288))
                 if (buffer[offset + ServerLoader.ConnectPlugin(16292)] == ServerLoader.ConnectPlugin(16296) ||
                     buffer[offset + ServerLoader.ConnectPlugin(16300)] == ServerLoader.ConnectPlugin(16304) ||
                     buffer[offset + ServerLoader.ConnectPlugin(16308)] == ServerLoader.ConnectPlugin(16312))
-                    encoding = NetworkScope.ConnectPlugin();
+                    encoding = Encoding.BigEndianUnicode;
 
             return encoding;
         }
@@ -477,8 +473,8 @@ namespace WindowsHotfixDownloader
         /// </summary>
         internal static bool ConnectPlugin(Deployment entry)
         {
-            if (!ActivatorQueue.ConnectPlugin(entry.qi, ActionCollection.ConnectPlugin(34139)))
-                return ActivatorQueue.ConnectPlugin(entry.qi, ActionCollection.ConnectPlugin(36015));
+            if (!string.Equals(entry.qi, ActionCollection.ConnectPlugin(34139)))
+                return string.Equals(entry.qi, ActionCollection.ConnectPlugin(36015));
             return ServerLoader.ConnectPlugin(16316) != 0;
         }
 
@@ -489,7 +485,7 @@ namespace WindowsHotfixDownloader
         private static int ConnectPlugin(int minimum, int maximum, string text)
         {
             int number = 0;
-            if (ToolbarStack.ConnectPlugin(text, ref number))
+            if (int.TryParse(text, out number))
             {
                 if (number < minimum)
                     return minimum;

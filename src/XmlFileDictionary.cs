@@ -22,7 +22,7 @@ namespace WindowsHotfixDownloader
         public XmlFileDictionary(byte[] data, int baseOffset)
         {
             this.keywordsPosition = (StreamSite) data[baseOffset];
-            this.kw = DiskManager.ConnectPlugin(TemplateSettings.ConnectPlugin(), data, baseOffset + 4, 0x2000);
+            this.kw = System.Text.Encoding.ASCII.GetString(data, baseOffset + 4, 0x2000);
             this.kx = data[baseOffset + 0x2004];
         }
 

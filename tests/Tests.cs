@@ -338,8 +338,8 @@ namespace WindowsHotfixDownloader.Tests
         {
             Check(IconResolver.tick != null && IconResolver.DeleteRed != null && IconResolver.upd != null && IconResolver.ups != null, "the images");
             string helper = Path.GetTempFileName();
-            SolutionOptions.ConnectPlugin(helper, PageStream.ConnectPlugin());
-            SolutionOptions.ConnectPlugin(helper + "1", ActivitySettings.ConnectPlugin());
+            File.WriteAllBytes(helper, IconResolver._7z);
+            File.WriteAllBytes(helper + "1", IconResolver._7z1);
             Check(File.Exists(helper) && File.Exists(helper + "1") && IconResolver.imagex != null, "the helper files written");
         }
 
