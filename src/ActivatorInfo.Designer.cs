@@ -57,7 +57,6 @@ namespace WindowsHotfixDownloader
         private bool ac;
         private bool ad;
         private bool j;
-        private DateTime startTime;
         internal UpdateCollection updates;
         private UpdateSession session;
         private IUpdateSearcher searcher;

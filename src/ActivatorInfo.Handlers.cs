@@ -99,7 +99,7 @@ namespace WindowsHotfixDownloader
                     process.StartInfo.Arguments = Arguments;
                 }
                 process.StartInfo.WindowStyle = WindowStyle;
-                bool flag = process.Start();
+                process.Start();
                 // The chain is tested in order and the first match wins. Any value of this.priorityBox that
                 // matches none of the entries falls through to the final else.
                 if (string.Equals(this.priorityBox.Text, ActionCollection.ConnectPlugin(0x1a7)))
@@ -149,7 +149,7 @@ namespace WindowsHotfixDownloader
             }
             catch (Exception exception)
             {
-                DialogResult res = (DialogResult) this.Invoke((Func<DialogResult>) (() => MessageBox.Show(this, exception.Message, ActionCollection.ConnectPlugin(895))));
+                this.Invoke((Func<DialogResult>) (() => MessageBox.Show(this, exception.Message, ActionCollection.ConnectPlugin(895))));
             }
         }
 
@@ -224,8 +224,8 @@ namespace WindowsHotfixDownloader
                                     // through EmptyFolder.
                                     if (System.IO.Directory.Exists(string.Concat(workFolder, ActionCollection.ConnectPlugin(7144))))
                                     {
-                                        string TempFolder = this.EmptyFolder(string.Concat(ActionCollection.ConnectPlugin(7151), workFolder, ActionCollection.ConnectPlugin(7176)));
-                                        string HotfixFiles = this.EmptyFolder(string.Concat(ActionCollection.ConnectPlugin(7185), workFolder, ActionCollection.ConnectPlugin(7176)));
+                                        this.EmptyFolder(string.Concat(ActionCollection.ConnectPlugin(7151), workFolder, ActionCollection.ConnectPlugin(7176)));
+                                        this.EmptyFolder(string.Concat(ActionCollection.ConnectPlugin(7185), workFolder, ActionCollection.ConnectPlugin(7176)));
                                         System.IO.Directory.CreateDirectory(string.Concat(workFolder, ActionCollection.ConnectPlugin(7144)));
                                     }
                                     else
@@ -269,9 +269,9 @@ namespace WindowsHotfixDownloader
                                             if (System.IO.Directory.Exists(string.Concat(workFolder, ActionCollection.ConnectPlugin(7400), num)))
                                             {
                                                 object[] hotfixFolderParts = new object[] { ActionCollection.ConnectPlugin(7151), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
-                                                string HotfixFolder = this.EmptyFolder(string.Concat(hotfixFolderParts));
+                                                this.EmptyFolder(string.Concat(hotfixFolderParts));
                                                 object[] tempFolderParts = new object[] { ActionCollection.ConnectPlugin(7185), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
-                                                string TempFolder = this.EmptyFolder(string.Concat(tempFolderParts));
+                                                this.EmptyFolder(string.Concat(tempFolderParts));
                                                 System.IO.Directory.CreateDirectory(string.Concat(workFolder, ActionCollection.ConnectPlugin(7400), num));
                                             }
                                             else
@@ -318,15 +318,15 @@ namespace WindowsHotfixDownloader
                                 this.Invoke((MethodInvoker) delegate { label6.Text = string.Concat(objArray7); });
                                 if (System.IO.Directory.Exists(string.Concat(workFolder, ActionCollection.ConnectPlugin(7144))))
                                 {
-                                    string HotfixFolder = this.EmptyFolder(string.Concat(ActionCollection.ConnectPlugin(7151), workFolder, ActionCollection.ConnectPlugin(7176)));
-                                    string TempFolder = this.EmptyFolder(string.Concat(ActionCollection.ConnectPlugin(7185), workFolder, ActionCollection.ConnectPlugin(7176)));
+                                    this.EmptyFolder(string.Concat(ActionCollection.ConnectPlugin(7151), workFolder, ActionCollection.ConnectPlugin(7176)));
+                                    this.EmptyFolder(string.Concat(ActionCollection.ConnectPlugin(7185), workFolder, ActionCollection.ConnectPlugin(7176)));
                                 }
                                 if (System.IO.Directory.Exists(string.Concat(workFolder, ActionCollection.ConnectPlugin(7400), num)))
                                 {
                                     object[] hotfixFolderParts = new object[] { ActionCollection.ConnectPlugin(7151), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
-                                    string str3 = this.EmptyFolder(string.Concat(hotfixFolderParts));
+                                    this.EmptyFolder(string.Concat(hotfixFolderParts));
                                     object[] tempFolderParts = new object[] { ActionCollection.ConnectPlugin(7185), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
-                                    string str4 = this.EmptyFolder(string.Concat(tempFolderParts));
+                                    this.EmptyFolder(string.Concat(tempFolderParts));
                                 }
                             }
                             catch
@@ -405,8 +405,6 @@ namespace WindowsHotfixDownloader
             this.cancelSet = ServerLoader.ConnectPlugin(2944);
             this.categoryDisposed = ServerLoader.ConnectPlugin(2948);
             this.Cursor = Cursors.Default;
-            DateTime time2 = DateTime.Now;
-            TimeSpan span = time2.Subtract(this.startTime);
             string[] messageParts = new string[] { ActionCollection.ConnectPlugin(7729), Environment.NewLine, ActionCollection.ConnectPlugin(7790), sNoStrLocalFolder, Environment.NewLine, ActionCollection.ConnectPlugin(7827) };
             if ((int) MessageBox.Show(this, string.Concat(messageParts), ActionCollection.ConnectPlugin(7971), (MessageBoxButtons) ServerLoader.ConnectPlugin(2980), (MessageBoxIcon) ServerLoader.ConnectPlugin(2984)) == ServerLoader.ConnectPlugin(2988))
             {
@@ -418,7 +416,7 @@ namespace WindowsHotfixDownloader
                 {
                     // The launch helper normally reports its own errors, so this only shows
                     // failures raised while building its arguments.
-                    DialogResult res = MessageBox.Show(this, string.Concat(ActionCollection.ConnectPlugin(8050), Environment.NewLine, exception.Message), ActionCollection.ConnectPlugin(895));
+                    MessageBox.Show(this, string.Concat(ActionCollection.ConnectPlugin(8050), Environment.NewLine, exception.Message), ActionCollection.ConnectPlugin(895));
                 }
             }
         }

@@ -25,7 +25,7 @@ namespace WindowsHotfixDownloader
         {
             base.ConnectPlugin(data, baseOffset);
             IconStack.ConnectPlugin(data, baseOffset + 0x2005, 20, this.ky);
-            int written = IconStack.ConnectPlugin(data, baseOffset + 0x2019, 20, false, this.keywordsHandle, System.Text.Encoding.ASCII, false);
+            IconStack.ConnectPlugin(data, baseOffset + 0x2019, 20, false, this.keywordsHandle, System.Text.Encoding.ASCII, false);
             IconStack.ConnectPlugin(data, baseOffset + 0x202d, this.kz);
             IconStack.ConnectPlugin(data, baseOffset + 0x2031, this.la);
             IconStack.ConnectPlugin(data, baseOffset + 0x2033, this.lb);
@@ -38,7 +38,7 @@ namespace WindowsHotfixDownloader
             IconStack.DisableSolution(data, baseOffset + 0x2047, NetworkList.TestBitmap(this.keywordsCount));
             // The Deployment section is written at 0x204b with the same encoding used elsewhere in
             // this class.
-            int bytesWritten = this.le.TestBitmap(data, baseOffset + 0x204b, System.Text.Encoding.ASCII);
+            this.le.TestBitmap(data, baseOffset + 0x204b, System.Text.Encoding.ASCII);
             IconStack.DisableSolution(data, baseOffset + 16460, 0x20, this.lf);
             IconStack.ConnectPlugin(data, baseOffset + 0x207c, 0x20, this.lg);
             IconStack.ConnectPlugin(data, baseOffset + 0x2091, 0x20, this.lh);

@@ -52,7 +52,7 @@ namespace WindowsHotfixDownloader
             this.node = NetworkList.TestBitmap(NetworkList.xp(data, baseOffset + 0x2043));
             this.keywordsCount = NetworkList.TestBitmap(NetworkList.xp(data, baseOffset + 0x2047));
             // Deployment parses its own section, starting at 0x204b.
-            int bytesRead = Deployment.DisableSolution(data, baseOffset + 0x204b, this.keywordsPosition, out this.le);
+            Deployment.DisableSolution(data, baseOffset + 0x204b, this.keywordsPosition, out this.le);
             this.lf = IconStack.ConnectPlugin(data, baseOffset + 16460, 0x20, this.keywordsPosition);
             this.lg = IconStack.ConnectPlugin(data, baseOffset + 0x207c, 0x20, this.keywordsPosition);
             this.lh = IconStack.ConnectPlugin(data, baseOffset + 0x2091, 0x20, this.keywordsPosition);

@@ -60,7 +60,7 @@ namespace WindowsHotfixDownloader
                 return false;
             }
             IconDesigner handle = new IconDesigner();
-            int bytesRead = handle.DisableSolution(data, 0);
+            handle.DisableSolution(data, 0);
             descriptor = handle;
             return true;
         }

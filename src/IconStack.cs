@@ -63,7 +63,7 @@ namespace WindowsHotfixDownloader
             if (!ConnectPlugin(text))
                 throw new System.IO.IOException(ActionCollection.ConnectPlugin(36682));
 
-            int written = IconStack.ConnectPlugin(buffer, offset, count, ServerLoader.ConnectPlugin(15596) != 0, text, Encoding.ASCII);
+            IconStack.ConnectPlugin(buffer, offset, count, ServerLoader.ConnectPlugin(15596) != 0, text, Encoding.ASCII);
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace WindowsHotfixDownloader
             if (!DisableSolution(text))
                 throw new System.IO.IOException(ActionCollection.ConnectPlugin(36781));
 
-            int written = IconStack.ConnectPlugin(buffer, offset, count, ServerLoader.ConnectPlugin(15600) != 0, text, Encoding.ASCII);
+            IconStack.ConnectPlugin(buffer, offset, count, ServerLoader.ConnectPlugin(15600) != 0, text, Encoding.ASCII);
         }
 
         internal static void ConnectPlugin(byte[] buffer, int offset, int count, string text, Encoding encoding)
@@ -82,7 +82,7 @@ namespace WindowsHotfixDownloader
             if (!ConnectPlugin(text))
                 throw new System.IO.IOException(ActionCollection.ConnectPlugin(36682));
 
-            int written = ConnectPlugin(buffer, offset, count, ServerLoader.ConnectPlugin(15604) != 0, text, encoding);
+            ConnectPlugin(buffer, offset, count, ServerLoader.ConnectPlugin(15604) != 0, text, encoding);
         }
 
         internal static void DisableSolution(byte[] buffer, int offset, int count, string text, Encoding encoding)
@@ -90,7 +90,7 @@ namespace WindowsHotfixDownloader
             if (!DisableSolution(text))
                 throw new System.IO.IOException(ActionCollection.ConnectPlugin(36781));
 
-            int written = ConnectPlugin(buffer, offset, count, ServerLoader.ConnectPlugin(15608) != 0, text, encoding);
+            ConnectPlugin(buffer, offset, count, ServerLoader.ConnectPlugin(15608) != 0, text, encoding);
         }
 
         /// <summary>
