@@ -4,8 +4,11 @@ namespace WindowsHotfixDownloader
     using System.Collections;
     using System.ComponentModel;
     using System.Diagnostics;
+    using System.Drawing;
+    using System.IO;
     using System.Management;
     using System.Runtime.CompilerServices;
+    using System.Threading;
     using System.ServiceProcess;
     using System.Windows.Forms;
 
@@ -140,7 +143,7 @@ namespace WindowsHotfixDownloader
                         while (!process.HasExited)
                         {
                             Application.DoEvents();
-                            System.Threading.Thread.Sleep(ServerLoader.ConnectPlugin(2516));
+                            Thread.Sleep(ServerLoader.ConnectPlugin(2516));
                         }
                     }
                 }
@@ -160,7 +163,7 @@ namespace WindowsHotfixDownloader
         /// </summary>
         private void InstallHotfixes(object sender, DoWorkEventArgs e)
         {
-            this.SetWorkFolder(System.IO.Path.GetTempPath(), ActionCollection.ConnectPlugin(3046));
+            this.SetWorkFolder(Path.GetTempPath(), ActionCollection.ConnectPlugin(3046));
             // The non-short-circuit | evaluates both checks on this.installWorker every time. The install
             // pass is skipped only when neither check matches its constant.
             if (((this.installWorker.IsBusy ? 1 : 0) == ServerLoader.ConnectPlugin(2520)) | ((this.installWorker.CancellationPending ? 1 : 0) == ServerLoader.ConnectPlugin(2524)))
@@ -185,7 +188,7 @@ namespace WindowsHotfixDownloader
                         // skips installation but still reaches the counter block, so progress
                         // stays in step with the list.
                         string str2 = OptionsOptions.ConnectPlugin(StreamHelper.ConnectPlugin(PackageProvider.ConnectPlugin(item), ServerLoader.ConnectPlugin(2536)));
-                        if (System.IO.File.Exists(str2))
+                        if (File.Exists(str2))
                         {
                             ToolStripLabel lbl = this.statusLabel;
                             object[] expressions = new object[] { ActionCollection.ConnectPlugin(7017), num, ActionCollection.ConnectPlugin(0x6b1), num2, string.Concat(ActionCollection.ConnectPlugin(0x2c), item.Text) };
@@ -195,7 +198,7 @@ namespace WindowsHotfixDownloader
                             // the arguments, and its continue then skips the counter block too.
                             try
                             {
-                                this.Invoke((MethodInvoker) delegate { item.BackColor = System.Drawing.Color.LightGreen; });
+                                this.Invoke((MethodInvoker) delegate { item.BackColor = Color.LightGreen; });
                                 // The same test on str2 comes back at the expansion step. The two
                                 // launch forms differ in the program taken from programFolder and in the
                                 // prefix put before str2.
@@ -222,26 +225,26 @@ namespace WindowsHotfixDownloader
                                     // Both branches end with the same call on the folder. When the
                                     // folder already exists, its two prefixed forms first go
                                     // through EmptyFolder.
-                                    if (System.IO.Directory.Exists(string.Concat(workFolder, ActionCollection.ConnectPlugin(7144))))
+                                    if (Directory.Exists(string.Concat(workFolder, ActionCollection.ConnectPlugin(7144))))
                                     {
                                         this.EmptyFolder(string.Concat(ActionCollection.ConnectPlugin(7151), workFolder, ActionCollection.ConnectPlugin(7176)));
                                         this.EmptyFolder(string.Concat(ActionCollection.ConnectPlugin(7185), workFolder, ActionCollection.ConnectPlugin(7176)));
-                                        System.IO.Directory.CreateDirectory(string.Concat(workFolder, ActionCollection.ConnectPlugin(7144)));
+                                        Directory.CreateDirectory(string.Concat(workFolder, ActionCollection.ConnectPlugin(7144)));
                                     }
                                     else
                                     {
-                                        System.IO.Directory.CreateDirectory(string.Concat(workFolder, ActionCollection.ConnectPlugin(7144)));
+                                        Directory.CreateDirectory(string.Concat(workFolder, ActionCollection.ConnectPlugin(7144)));
                                     }
                                     // Each helper file is written only when absent, so one copy
                                     // serves every item. Both are removed once, after the whole
                                     // loop.
-                                    if (!System.IO.File.Exists(string.Concat(workFolder, ActionCollection.ConnectPlugin(7210))))
+                                    if (!File.Exists(string.Concat(workFolder, ActionCollection.ConnectPlugin(7210))))
                                     {
-                                        System.IO.File.WriteAllBytes(string.Concat(workFolder, ActionCollection.ConnectPlugin(7210)), IconResolver._7z);
+                                        File.WriteAllBytes(string.Concat(workFolder, ActionCollection.ConnectPlugin(7210)), IconResolver._7z);
                                     }
-                                    if (!System.IO.File.Exists(string.Concat(workFolder, ActionCollection.ConnectPlugin(7223))))
+                                    if (!File.Exists(string.Concat(workFolder, ActionCollection.ConnectPlugin(7223))))
                                     {
-                                        System.IO.File.WriteAllBytes(string.Concat(workFolder, ActionCollection.ConnectPlugin(7223)), IconResolver._7z1);
+                                        File.WriteAllBytes(string.Concat(workFolder, ActionCollection.ConnectPlugin(7223)), IconResolver._7z1);
                                     }
                                     // Packages matching string 4517 are expanded one cabinet at a
                                     // time. Those matching 4508 are expanded in a single call. Any
@@ -250,11 +253,11 @@ namespace WindowsHotfixDownloader
                                     if (PcitureDictionary.ConnectPlugin(str2).EndsWith(ActionCollection.ConnectPlugin(4517)))
                                     {
                                         ToolStripLabel lbl2 = this.statusLabel;
-                                        object[] values = new object[] { string.Concat(ActionCollection.ConnectPlugin(7236), System.IO.Path.GetFileName(str2), ActionCollection.ConnectPlugin(7275)) };
+                                        object[] values = new object[] { string.Concat(ActionCollection.ConnectPlugin(7236), Path.GetFileName(str2), ActionCollection.ConnectPlugin(7275)) };
                                         this.Invoke((MethodInvoker) delegate { lbl2.Text = string.Concat(values); });
                                         ExtractMatching(str2, ActionCollection.ConnectPlugin(7300), string.Concat(workFolder, ActionCollection.ConnectPlugin(7311)));
                                         this.DeleteFile(string.Concat(workFolder, ActionCollection.ConnectPlugin(7320)));
-                                        string[] ProductCabs = System.IO.Directory.GetFiles(string.Concat(workFolder, ActionCollection.ConnectPlugin(7144)), ActionCollection.ConnectPlugin(7300));
+                                        string[] ProductCabs = Directory.GetFiles(string.Concat(workFolder, ActionCollection.ConnectPlugin(7144)), ActionCollection.ConnectPlugin(7300));
                                         // The start index and step are constants. If ProductCabs
                                         // is empty, the body never runs.
                                         for (int j = ServerLoader.ConnectPlugin(2588); j < ProductCabs.Length; j += ServerLoader.ConnectPlugin(2688))
@@ -266,17 +269,17 @@ namespace WindowsHotfixDownloader
                                             // The numbered folder gets the same exists-or-not
                                             // handling as above, and it gets it once per cabinet
                                             // rather than once per item.
-                                            if (System.IO.Directory.Exists(string.Concat(workFolder, ActionCollection.ConnectPlugin(7400), num)))
+                                            if (Directory.Exists(string.Concat(workFolder, ActionCollection.ConnectPlugin(7400), num)))
                                             {
                                                 object[] hotfixFolderParts = new object[] { ActionCollection.ConnectPlugin(7151), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
                                                 this.EmptyFolder(string.Concat(hotfixFolderParts));
                                                 object[] tempFolderParts = new object[] { ActionCollection.ConnectPlugin(7185), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
                                                 this.EmptyFolder(string.Concat(tempFolderParts));
-                                                System.IO.Directory.CreateDirectory(string.Concat(workFolder, ActionCollection.ConnectPlugin(7400), num));
+                                                Directory.CreateDirectory(string.Concat(workFolder, ActionCollection.ConnectPlugin(7400), num));
                                             }
                                             else
                                             {
-                                                System.IO.Directory.CreateDirectory(string.Concat(workFolder, ActionCollection.ConnectPlugin(7400), num));
+                                                Directory.CreateDirectory(string.Concat(workFolder, ActionCollection.ConnectPlugin(7400), num));
                                             }
                                             string expandTool = string.Concat(workFolder, ActionCollection.ConnectPlugin(7223));
                                             object[] expandArgs = new object[] { ActionCollection.ConnectPlugin(4429), ProductCab, ActionCollection.ConnectPlugin(4442), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
@@ -290,7 +293,7 @@ namespace WindowsHotfixDownloader
                                     else if (PcitureDictionary.ConnectPlugin(str2).EndsWith(ActionCollection.ConnectPlugin(4508)))
                                     {
                                         ToolStripLabel label4 = this.statusLabel;
-                                        object[] objArray4 = new object[] { string.Concat(ActionCollection.ConnectPlugin(7353), System.IO.Path.GetFileName(str2)) };
+                                        object[] objArray4 = new object[] { string.Concat(ActionCollection.ConnectPlugin(7353), Path.GetFileName(str2)) };
                                         this.Invoke((MethodInvoker) delegate { label4.Text = string.Concat(objArray4); });
                                         string expandTool = string.Concat(workFolder, ActionCollection.ConnectPlugin(7223));
                                         object[] expandArgs = new object[] { ActionCollection.ConnectPlugin(4429), str2, ActionCollection.ConnectPlugin(4442), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
@@ -300,7 +303,7 @@ namespace WindowsHotfixDownloader
                                     // The install tool only runs if the expected file is present
                                     // in the numbered folder after expansion. If the file is
                                     // absent, the item still counts as done.
-                                    if (System.IO.File.Exists(string.Concat(checkParts)))
+                                    if (File.Exists(string.Concat(checkParts)))
                                     {
                                         ToolStripLabel label5 = this.statusLabel;
                                         object[] objArray5 = new object[] { ActionCollection.ConnectPlugin(7017), num, ActionCollection.ConnectPlugin(0x6b1), num2, ActionCollection.ConnectPlugin(0x2c), item.Text, ActionCollection.ConnectPlugin(7438) };
@@ -316,12 +319,12 @@ namespace WindowsHotfixDownloader
                                 ToolStripLabel label6 = this.statusLabel;
                                 object[] objArray7 = new object[] { ActionCollection.ConnectPlugin(7551) };
                                 this.Invoke((MethodInvoker) delegate { label6.Text = string.Concat(objArray7); });
-                                if (System.IO.Directory.Exists(string.Concat(workFolder, ActionCollection.ConnectPlugin(7144))))
+                                if (Directory.Exists(string.Concat(workFolder, ActionCollection.ConnectPlugin(7144))))
                                 {
                                     this.EmptyFolder(string.Concat(ActionCollection.ConnectPlugin(7151), workFolder, ActionCollection.ConnectPlugin(7176)));
                                     this.EmptyFolder(string.Concat(ActionCollection.ConnectPlugin(7185), workFolder, ActionCollection.ConnectPlugin(7176)));
                                 }
-                                if (System.IO.Directory.Exists(string.Concat(workFolder, ActionCollection.ConnectPlugin(7400), num)))
+                                if (Directory.Exists(string.Concat(workFolder, ActionCollection.ConnectPlugin(7400), num)))
                                 {
                                     object[] hotfixFolderParts = new object[] { ActionCollection.ConnectPlugin(7151), workFolder, ActionCollection.ConnectPlugin(7400), num, ActionCollection.ConnectPlugin(1035) };
                                     this.EmptyFolder(string.Concat(hotfixFolderParts));
@@ -364,13 +367,13 @@ namespace WindowsHotfixDownloader
                 }
                 // The helper files are removed only after every item has been handled and the
                 // enumerator disposed.
-                if (System.IO.File.Exists(string.Concat(workFolder, ActionCollection.ConnectPlugin(7210))))
+                if (File.Exists(string.Concat(workFolder, ActionCollection.ConnectPlugin(7210))))
                 {
-                    System.IO.File.Delete(string.Concat(workFolder, ActionCollection.ConnectPlugin(7210)));
+                    File.Delete(string.Concat(workFolder, ActionCollection.ConnectPlugin(7210)));
                 }
-                if (System.IO.File.Exists(string.Concat(workFolder, ActionCollection.ConnectPlugin(7223))))
+                if (File.Exists(string.Concat(workFolder, ActionCollection.ConnectPlugin(7223))))
                 {
-                    System.IO.File.Delete(string.Concat(workFolder, ActionCollection.ConnectPlugin(7223)));
+                    File.Delete(string.Concat(workFolder, ActionCollection.ConnectPlugin(7223)));
                 }
             }
         }

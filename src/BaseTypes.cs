@@ -181,11 +181,6 @@ namespace WindowsHotfixDownloader
     {
     }
 
-    internal static class DebugOptions
-    {
-        internal static readonly string IDIsNull = Path.DirectorySeparatorChar.ToString();
-    }
-
     /// <summary>
     /// A file system that FormStream, ResourceStack and ImageCollection view by path.
     /// </summary>

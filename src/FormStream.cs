@@ -18,7 +18,7 @@ namespace WindowsHotfixDownloader
         }
         public override string DisableSolution
         {
-            get { return base.DisableSolution + DebugOptions.IDIsNull; }
+            get { return base.DisableSolution + Path.DirectorySeparatorChar; }
         }
         public void CopyVector()
         {
