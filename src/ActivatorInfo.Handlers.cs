@@ -12,7 +12,7 @@ namespace WindowsHotfixDownloader
     using System.ServiceProcess;
     using System.Windows.Forms;
 
-    public sealed partial class ActivatorInfo : System.Windows.Forms.Form
+    public sealed partial class ActivatorInfo : Form
     {
         /// <summary>
         /// Handles selectButton in two states. The first branch runs when selectButton matches string 0x87, the second

@@ -17,7 +17,7 @@ using WindowsHotfixDownloader;
 using Path = System.IO.Path;
 namespace WindowsHotfixDownloader
 {
-    public sealed partial class ActivatorInfo : System.Windows.Forms.Form
+    public sealed partial class ActivatorInfo : Form
     {
         private static bool DirectoryMatches(string path)
         {

@@ -42,16 +42,16 @@ namespace WindowsHotfixDownloader
                                     // catch below drops the whole line.
                                     while (!strA.StartsWith(ActionCollection.ConnectPlugin(1020)))
                                     {
-                                        strA = Form.ConnectPlugin(strA, ServerLoader.ConnectPlugin(324));
+                                        strA = strA.Substring(ServerLoader.ConnectPlugin(324));
                                     }
                                     // One more step after the loop ends, so the text that ended
                                     // the loop is also handled.
-                                    strA = Form.ConnectPlugin(strA, ServerLoader.ConnectPlugin(328));
+                                    strA = strA.Substring(ServerLoader.ConnectPlugin(328));
                                     while (VectorOptions.ConnectPlugin(strA, ActionCollection.ConnectPlugin(1035)))
                                     {
                                         // The third argument is recomputed from the current strA
                                         // on every pass, not from the starting value.
-                                        strA = SelectionToken.ConnectPlugin(strA, ServerLoader.ConnectPlugin(332), ToolboxToken.ConnectPlugin(strA) - ServerLoader.ConnectPlugin(336));
+                                        strA = SelectionToken.ConnectPlugin(strA, ServerLoader.ConnectPlugin(332), strA.Length - ServerLoader.ConnectPlugin(336));
                                     }
                                     strA = strA.Replace(ActionCollection.ConnectPlugin(1038), ActionCollection.ConnectPlugin(517));
                                     // title and text2 start equal to strA. They differ only when
@@ -62,14 +62,14 @@ namespace WindowsHotfixDownloader
                                     {
                                         while (!title.EndsWith(ActionCollection.ConnectPlugin(1043)))
                                         {
-                                            title = SelectionToken.ConnectPlugin(title, ServerLoader.ConnectPlugin(340), ToolboxToken.ConnectPlugin(title) - ServerLoader.ConnectPlugin(344));
+                                            title = SelectionToken.ConnectPlugin(title, ServerLoader.ConnectPlugin(340), title.Length - ServerLoader.ConnectPlugin(344));
                                         }
                                         // One more step after the loop ends, applied to title
                                         // only, not to text2.
-                                        title = SelectionToken.ConnectPlugin(title, ServerLoader.ConnectPlugin(348), ToolboxToken.ConnectPlugin(title) - ServerLoader.ConnectPlugin(352));
+                                        title = SelectionToken.ConnectPlugin(title, ServerLoader.ConnectPlugin(348), title.Length - ServerLoader.ConnectPlugin(352));
                                         while (VectorOptions.ConnectPlugin(text2, ActionCollection.ConnectPlugin(1043)))
                                         {
-                                            text2 = Form.ConnectPlugin(text2, ServerLoader.ConnectPlugin(356));
+                                            text2 = text2.Substring(ServerLoader.ConnectPlugin(356));
                                         }
                                     }
                                     string strA2 = attribute;
@@ -78,29 +78,29 @@ namespace WindowsHotfixDownloader
                                     // false for strA2.
                                     while (!strA2.EndsWith(ActionCollection.ConnectPlugin(1046)))
                                     {
-                                        strA2 = SelectionToken.ConnectPlugin(strA2, ServerLoader.ConnectPlugin(360), ToolboxToken.ConnectPlugin(strA2) - ServerLoader.ConnectPlugin(364));
+                                        strA2 = SelectionToken.ConnectPlugin(strA2, ServerLoader.ConnectPlugin(360), strA2.Length - ServerLoader.ConnectPlugin(364));
                                     }
                                     while (strA2.EndsWith(ActionCollection.ConnectPlugin(1046)))
                                     {
-                                        strA2 = SelectionToken.ConnectPlugin(strA2, ServerLoader.ConnectPlugin(368), ToolboxToken.ConnectPlugin(strA2) - ServerLoader.ConnectPlugin(372));
+                                        strA2 = SelectionToken.ConnectPlugin(strA2, ServerLoader.ConnectPlugin(368), strA2.Length - ServerLoader.ConnectPlugin(372));
                                     }
                                     while (VectorOptions.ConnectPlugin(strA2, ActionCollection.ConnectPlugin(1051)))
                                     {
-                                        strA2 = Form.ConnectPlugin(strA2, ServerLoader.ConnectPlugin(376));
+                                        strA2 = strA2.Substring(ServerLoader.ConnectPlugin(376));
                                     }
                                     // text3 is derived from a, not from the line. The replacement
                                     // below happens only when the test on that result holds.
-                                    string text3 = Form.ConnectPlugin(a, ToolboxToken.ConnectPlugin(listingRoot));
+                                    string text3 = a.Substring(listingRoot.Length);
                                     if (string.IsNullOrEmpty(text3))
                                     {
                                         text3 = ActionCollection.ConnectPlugin(1054);
                                     }
                                     while (!text3.StartsWith(ActionCollection.ConnectPlugin(1081)))
                                     {
-                                        text3 = Form.ConnectPlugin(text3, ServerLoader.ConnectPlugin(380));
+                                        text3 = text3.Substring(ServerLoader.ConnectPlugin(380));
                                     }
                                     // A last step after the loop, as with strA.
-                                    text3 = Form.ConnectPlugin(text3, ServerLoader.ConnectPlugin(384));
+                                    text3 = text3.Substring(ServerLoader.ConnectPlugin(384));
                                     // An entry that passes this test gets no row of its own. The
                                     // walk recurses with a combined from a and strA, and that same
                                     // combined value is used for rows below.
@@ -115,16 +115,16 @@ namespace WindowsHotfixDownloader
                                         string text4 = attribute;
                                         while (VectorOptions.ConnectPlugin(text4, ActionCollection.ConnectPlugin(1095)))
                                         {
-                                            text4 = Form.ConnectPlugin(text4, ServerLoader.ConnectPlugin(388));
+                                            text4 = text4.Substring(ServerLoader.ConnectPlugin(388));
                                         }
                                         while (!text4.StartsWith(ActionCollection.ConnectPlugin(1051)))
                                         {
-                                            text4 = Form.ConnectPlugin(text4, ServerLoader.ConnectPlugin(392));
+                                            text4 = text4.Substring(ServerLoader.ConnectPlugin(392));
                                         }
-                                        text4 = Form.ConnectPlugin(text4, ServerLoader.ConnectPlugin(396));
+                                        text4 = text4.Substring(ServerLoader.ConnectPlugin(396));
                                         while (VectorOptions.ConnectPlugin(text4, ActionCollection.ConnectPlugin(1114)))
                                         {
-                                            text4 = SelectionToken.ConnectPlugin(text4, ServerLoader.ConnectPlugin(400), ToolboxToken.ConnectPlugin(text4) - ServerLoader.ConnectPlugin(404));
+                                            text4 = SelectionToken.ConnectPlugin(text4, ServerLoader.ConnectPlugin(400), text4.Length - ServerLoader.ConnectPlugin(404));
                                         }
                                         // The append runs only when the test fails, so a value
                                         // that already passes is left unchanged.

@@ -147,7 +147,7 @@ namespace WindowsHotfixDownloader
         public static uint AddAddin(string name, System.Text.Encoding encoding)
         {
             int nameLength;
-            if (ToolboxToken.ConnectPlugin(name) == ServerLoader.ConnectPlugin(16408) &&
+            if (name.Length == ServerLoader.ConnectPlugin(16408) &&
                 IconHelper.ConnectPlugin(name, ServerLoader.ConnectPlugin(16412)) <= ServerLoader.ConnectPlugin(16416))
             {
                 nameLength = ServerLoader.ConnectPlugin(16420);
@@ -178,7 +178,7 @@ namespace WindowsHotfixDownloader
             byte nameLength;
             // Mirrors the reader's single-byte path: the character code is written directly as one
             // byte, without the encoder.
-            if (ToolboxToken.ConnectPlugin(this.qi) == ServerLoader.ConnectPlugin(16472) &&
+            if (this.qi.Length == ServerLoader.ConnectPlugin(16472) &&
                 IconHelper.ConnectPlugin(this.qi, ServerLoader.ConnectPlugin(16476)) <= ServerLoader.ConnectPlugin(16480))
             {
                 buffer[offset + ServerLoader.ConnectPlugin(16484)] = (byte)IconHelper.ConnectPlugin(this.qi, ServerLoader.ConnectPlugin(16488));

@@ -12,14 +12,6 @@ namespace WindowsHotfixDownloader
         }
     }
 
-    internal sealed class Form
-    {
-        internal static string ConnectPlugin(string text, int startIndex)
-        {
-            return text.Substring(startIndex);
-        }
-    }
-
     internal sealed class NetworkList
     {
         internal static uint xp(byte[] buffer, int offset)
@@ -113,27 +105,11 @@ namespace WindowsHotfixDownloader
         }
     }
 
-    internal sealed class Template
-    {
-        internal static string DisableSolution(string text, char[] trimChars)
-        {
-            return text.TrimEnd(trimChars);
-        }
-    }
-
     internal sealed class ToolboxProvider
     {
         internal static bool ConnectPlugin(string a, string b)
         {
             return string.Equals(a, b);
-        }
-    }
-
-    internal sealed class ToolboxToken
-    {
-        internal static int ConnectPlugin(string text)
-        {
-            return text.Length;
         }
     }
 

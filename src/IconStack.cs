@@ -94,8 +94,7 @@ namespace WindowsHotfixDownloader
         }
 
         /// <summary>
-        /// Decodes count bytes into a string, then removes the listed character with
-        /// Template.DisableSolution.
+        /// Decodes count bytes into a string, then trims the listed character from its end.
         /// </summary>
         internal static string ConnectPlugin(byte[] buffer, int offset, int count, Encoding encoding)
         {
@@ -114,13 +113,13 @@ namespace WindowsHotfixDownloader
                 System.Text.Decoder decoder = encoding.GetDecoder();
                 chars = new char[decoder.GetCharCount(buffer, offset, count, ServerLoader.ConnectPlugin(15624) != 0)];
 
-                int charCount = decoder.GetChars(buffer, offset, count, chars, ServerLoader.ConnectPlugin(15628), ServerLoader.ConnectPlugin(15632) != 0);
+                decoder.GetChars(buffer, offset, count, chars, ServerLoader.ConnectPlugin(15628), ServerLoader.ConnectPlugin(15632) != 0);
             }
 
             string text = new string(chars);
             char[] trimChars = new char[ServerLoader.ConnectPlugin(15636)];
             trimChars[ServerLoader.ConnectPlugin(15640)] = (char)ServerLoader.ConnectPlugin(15644);
-            return Template.DisableSolution(text, trimChars);
+            return text.TrimEnd(trimChars);
         }
 
         internal static int ConnectPlugin(byte[] buffer, int offset, int count, bool pad, string text, Encoding encoding)
@@ -141,13 +140,13 @@ namespace WindowsHotfixDownloader
             int charsUsed = 0;
             int bytesUsed = 0;
             bool completed = false;
-            encoder.Convert(padded.ToCharArray(), ServerLoader.ConnectPlugin(15656), ToolboxToken.ConnectPlugin(padded), buffer, offset, count, ServerLoader.ConnectPlugin(15660) != 0, out charsUsed, out bytesUsed, out completed);
+            encoder.Convert(padded.ToCharArray(), ServerLoader.ConnectPlugin(15656), padded.Length, buffer, offset, count, ServerLoader.ConnectPlugin(15660) != 0, out charsUsed, out bytesUsed, out completed);
 
             // Compared against the unpadded text: padding that does not fit is dropped, but a name
             // that cannot be fully encoded throws instead of being cut short.
             if (!skipCheck)
             {
-                if (charsUsed < ToolboxToken.ConnectPlugin(text))
+                if (charsUsed < text.Length)
                     throw new System.IO.IOException(ActionCollection.ConnectPlugin(36880));
             }
 
@@ -161,7 +160,7 @@ namespace WindowsHotfixDownloader
         /// </summary>
         internal static bool ConnectPlugin(string text)
         {
-            for (int index = ServerLoader.ConnectPlugin(15664); index < ToolboxToken.ConnectPlugin(text); index += ServerLoader.ConnectPlugin(15716))
+            for (int index = ServerLoader.ConnectPlugin(15664); index < text.Length; index += ServerLoader.ConnectPlugin(15716))
             {
                 if ((IconHelper.ConnectPlugin(text, index) < ServerLoader.ConnectPlugin(15668) || IconHelper.ConnectPlugin(text, index) > ServerLoader.ConnectPlugin(15672)) &&
                     (IconHelper.ConnectPlugin(text, index) < ServerLoader.ConnectPlugin(15676) || IconHelper.ConnectPlugin(text, index) > ServerLoader.ConnectPlugin(15680)) &&
@@ -183,7 +182,7 @@ namespace WindowsHotfixDownloader
         /// </summary>
         internal static bool DisableSolution(string text)
         {
-            for (int index = ServerLoader.ConnectPlugin(15724); index < ToolboxToken.ConnectPlugin(text); index += ServerLoader.ConnectPlugin(15732))
+            for (int index = ServerLoader.ConnectPlugin(15724); index < text.Length; index += ServerLoader.ConnectPlugin(15732))
             {
                 if (!ConnectPlugin(IconHelper.ConnectPlugin(text, index)))
                 {
@@ -210,7 +209,7 @@ namespace WindowsHotfixDownloader
 
         internal static bool TestBitmap(string text)
         {
-            for (int index = ServerLoader.ConnectPlugin(15764); index < ToolboxToken.ConnectPlugin(text); index += ServerLoader.ConnectPlugin(15800))
+            for (int index = ServerLoader.ConnectPlugin(15764); index < text.Length; index += ServerLoader.ConnectPlugin(15800))
             {
                 if ((IconHelper.ConnectPlugin(text, index) < ServerLoader.ConnectPlugin(15768) || IconHelper.ConnectPlugin(text, index) > ServerLoader.ConnectPlugin(15772)) &&
                     (IconHelper.ConnectPlugin(text, index) < ServerLoader.ConnectPlugin(15776) || IconHelper.ConnectPlugin(text, index) > ServerLoader.ConnectPlugin(15780)) &&
@@ -232,7 +231,7 @@ namespace WindowsHotfixDownloader
         /// </summary>
         internal static bool SaveOptions(string text)
         {
-            if (ToolboxToken.ConnectPlugin(text) == ServerLoader.ConnectPlugin(15808) &&
+            if (text.Length == ServerLoader.ConnectPlugin(15808) &&
                 (IconHelper.ConnectPlugin(text, ServerLoader.ConnectPlugin(15812)) == 0 || IconHelper.ConnectPlugin(text, ServerLoader.ConnectPlugin(15816)) == ServerLoader.ConnectPlugin(15820))
                )
             {
@@ -283,11 +282,11 @@ namespace WindowsHotfixDownloader
                     int second = text.IndexOf((char)ServerLoader.ConnectPlugin(15900), first + ServerLoader.ConnectPlugin(15904));
                     parts[ServerLoader.ConnectPlugin(15908)] = SelectionToken.ConnectPlugin(text, first + ServerLoader.ConnectPlugin(15912), second - (first + ServerLoader.ConnectPlugin(15916)));
 
-                    parts[ServerLoader.ConnectPlugin(15920)] = Form.ConnectPlugin(text, second + ServerLoader.ConnectPlugin(15924));
+                    parts[ServerLoader.ConnectPlugin(15920)] = text.Substring(second + ServerLoader.ConnectPlugin(15924));
                 }
                 else
                 {
-                    parts[ServerLoader.ConnectPlugin(15928)] = Form.ConnectPlugin(text, first + ServerLoader.ConnectPlugin(15932));
+                    parts[ServerLoader.ConnectPlugin(15928)] = text.Substring(first + ServerLoader.ConnectPlugin(15932));
                 }
             }
             else if (VectorOptions.ConnectPlugin(text, ActionCollection.ConnectPlugin(36942)))
@@ -295,7 +294,7 @@ namespace WindowsHotfixDownloader
                 int separator = text.IndexOf((char)ServerLoader.ConnectPlugin(15936));
                 parts[ServerLoader.ConnectPlugin(15940)] = SelectionToken.ConnectPlugin(text, ServerLoader.ConnectPlugin(15944), separator);
 
-                parts[ServerLoader.ConnectPlugin(15948)] = Form.ConnectPlugin(text, separator + ServerLoader.ConnectPlugin(15952));
+                parts[ServerLoader.ConnectPlugin(15948)] = text.Substring(separator + ServerLoader.ConnectPlugin(15952));
             }
 
             // A part that does not parse, or parses outside the limits, is replaced by the default
