@@ -16,7 +16,7 @@ namespace WindowsHotfixDownloader
     {
         /// <summary>
         /// Handles selectButton in two states. The first branch runs when selectButton matches string 0x87, the second
-        /// when it matches 110. Each branch writes to selectButton, through CommandHelper, the id the other
+        /// when it matches 110. Each branch writes to selectButton.Text the id the other
         /// branch tests for. Any exception ends the handler silently, and items already changed
         /// stay changed.
         /// </summary>
