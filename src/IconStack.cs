@@ -435,10 +435,10 @@ namespace WindowsHotfixDownloader
 
             // Encodings are compared by reference: only the exact instances returned by these two
             // accessors are accepted. Any other encoding, even an equivalent one, throws.
-            if ((object)encoding == (object)Encoding.ASCII)
+            if (encoding == Encoding.ASCII)
                 return;
 
-            if ((object)encoding == (object)Encoding.BigEndianUnicode)
+            if (encoding == Encoding.BigEndianUnicode)
             {
                 buffer[offset] = (byte)ServerLoader.ConnectPlugin(16260);
                 buffer[offset + ServerLoader.ConnectPlugin(16264)] = (byte)ServerLoader.ConnectPlugin(16268);
