@@ -1,8 +1,6 @@
 namespace WindowsHotfixDownloader
 {
     using System;
-    using System.Collections;
-    using System.Collections.Generic;
 
     internal sealed class DiskDesigner
     {
